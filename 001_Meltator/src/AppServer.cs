@@ -203,9 +203,9 @@ namespace Meltator
             {
 
                 // Missing flag means failures and completions are not logged here.
-                if (_data != null && _data.ContainsKey(ZGlobals.DataKeyConstants.DISPLAY_EXCEPTIONS_FLAG_KEY))
+                if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                 {
-                    loDisplayExceptionFlag = (bool)_data[ZGlobals.DataKeyConstants.DISPLAY_EXCEPTIONS_FLAG_KEY];
+                    loDisplayExceptionFlag = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                 }
                 //get Max Execution Order
                 foreach (string lsKey in Tasks.innerList.Keys)

@@ -7,16 +7,24 @@ using System.Collections;
 namespace Meltator
 {
 	/// <summary>
+	/// Delegate of the transaction completion
+	/// </summary>
+	/// <param name="_status">StatusNotificationContents</param>
+	public delegate void OnStatusChangeDelegate(StatusNotificationContents _status);
+	/// <summary>
+	/// Raised once all server tasks and the after-task custom actions succeed, carrying the
+	/// settings this helper was built with plus the server's type, so the caller can start the
+	/// next step.
+	/// </summary>
+	public delegate void ForControlShiftToNextCommandDelegate(string _solutionFileName, string _machineBindingItemId, bool _canRaiseEvents,
+		bool _loggingEnabled, string _backupFolderFullPath, ServerType _serverType);
+
+	/// <summary>
 	/// Client side solution deployment interface.
 	/// </summary>
 	internal class STasksHelper
 	{
 		#region Events
-		/// <summary>
-		/// Delegate of the transaction completion
-		/// </summary>
-		/// <param name="_status">StatusNotificationContents</param>
-		public delegate void OnStatusChangeDelegate(StatusNotificationContents _status);
 		/// Invoked when error occures in deployment process
 		public event OnStatusChangeDelegate OnError;
 		/// Invoked when stask execution starts
@@ -26,13 +34,6 @@ namespace Meltator
 		/// Invokd after completion of all tasks
 		public event OnStatusChangeDelegate OnCompleteAllTasks;
 
-		/// <summary>
-		/// Raised once all server tasks and the after-task custom actions succeed, carrying the
-		/// settings this helper was built with plus the server's type, so the caller can start the
-		/// next step.
-		/// </summary>
-		public delegate void ForControlShiftToNextCommandDelegate(string _solutionFileName, string _machineBindingItemId, bool _canRaiseEvents,
-			bool _loggingEnabled, string _backupFolderFullPath, ServerType _serverType);
 		public event ForControlShiftToNextCommandDelegate ForControlShiftToNextCommand;
 		#endregion
 

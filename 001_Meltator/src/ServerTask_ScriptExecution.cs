@@ -259,12 +259,12 @@ namespace Meltator
             try
             {
                 // Validate the Action folder
-                if (_data == null || !_data.ContainsKey((int)Meltator.Task_AttributeKeys.ActionFilesFolder))
+                if (_data == null || !_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath))
                 {
                     ZHelperRoutines.LogException(new System.Exception("Failed to locate Script files and execute Server Task: " + this.ScriptID));
                     return false;
                 }
-                actionFolderPath = _data[(int)Meltator.Task_AttributeKeys.ActionFilesFolder].ToString();
+                actionFolderPath = _data[GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath].ToString();
                 // Ensures a trailing separator so the folder and file names join correctly.
                 actionFolderPath = actionFolderPath.EndsWith("\\") ? actionFolderPath : actionFolderPath + "\\";
                 originalScriptFilePath = actionFolderPath + this.TaskID;

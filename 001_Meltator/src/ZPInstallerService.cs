@@ -4,8 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.ComponentModel;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using Microsoft.Win32;
 
 namespace Meltator

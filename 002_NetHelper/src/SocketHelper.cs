@@ -244,6 +244,26 @@ namespace NetHelper
 			, QUERY_STATUS_RESPONSE_ACCESS_VERIFICATION_DONE
 			, QUERY_STATUS_RESPONSE_LOCAL_FILE_COPY_DONE
 			, QUERY_STATUS_RESPONSE_ALL_SERVER_TASKS_DONE
+
+			// names the dashboard (client) uses for the codes above
+			, UndefinedNULL = -1
+			, MsgStartLocalFileCopyForVerification = INITIATE_LOCAL_FILE_COPY_VERIFICAION
+			, MsgStartLocalFileCopy = INITIATE_LOCAL_FILE_COPY
+			, MsgGetProgress = QUERY_ON_CURRENT_STATUS
+			, MsgServerRunningState = QUERY_STATUS_RESPONSE
+			, MsgErrorReportedByAgent = QUERY_STATUS_ERR_RESPONSE
+			, MsgVerificationCopyProcessCompletedAtAgent = QUERY_STATUS_RESPONSE_ACCESS_VERIFICATION_DONE
+			, MsgUpdateLocalFileCopyCompletelAtAgent = QUERY_STATUS_RESPONSE_LOCAL_FILE_COPY_DONE
+			, MsgUpdateTaskExecutionCompletelAtAgent = QUERY_STATUS_RESPONSE_ALL_SERVER_TASKS_DONE
+
+			// names the agent (listener) uses for the status it reports
+			, Generic = QUERY_STATUS_RESPONSE
+			, PublishProgressMessage = QUERY_STATUS_RESPONSE
+			, ErrorInSolutionContents = QUERY_STATUS_ERR_RESPONSE
+			, FailureMessage = QUERY_STATUS_ERR_RESPONSE
+			, SolutionContentsAccessVerificationCompleted = QUERY_STATUS_RESPONSE_ACCESS_VERIFICATION_DONE
+			, SolutionContentsCopied = QUERY_STATUS_RESPONSE_LOCAL_FILE_COPY_DONE
+			, ImDoneWIthServerTasksSkipVerification = QUERY_STATUS_RESPONSE_ALL_SERVER_TASKS_DONE
 		}
 
 

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ZLogAndTrace;
-using ZNetHelper;
 
 namespace Meltator
 {

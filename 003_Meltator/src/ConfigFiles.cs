@@ -6,11 +6,8 @@ using System.Xml.XPath;
 using System.IO.Compression;
 using System.Configuration;
 using System.ComponentModel;
-using Microsoft.SqlServer.Management.Smo;
 using NetHelper;
 using System.Windows.Forms;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using System.DirectoryServices;
 
 namespace Meltator
@@ -285,9 +282,9 @@ namespace Meltator
             {
                 // Verbose tracing is off unless the caller passes the flag. The same flag also
                 // decides whether the outer catch logs the exception.
-                if (_runtimeDetails != null && _runtimeDetails.ContainsKey(ZGlobals.RuntimeParameters.VerboseTrace))
+                if (_runtimeDetails != null && _runtimeDetails.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                 {
-                    lbTrace = (bool)_runtimeDetails[ZGlobals.RuntimeParameters.VerboseTrace];
+                    lbTrace = (bool)_runtimeDetails[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                 }
 
                 // Find MaxExecutionOrder
@@ -341,9 +338,9 @@ namespace Meltator
                         ltBackupFolder = "";
                         // A backup happens only when the caller supplies a non-empty backup
                         // folder.
-                        if (_runtimeDetails != null && _runtimeDetails.ContainsKey(ZGlobals.RuntimeParameters.ConfigFileBackup))
+                        if (_runtimeDetails != null && _runtimeDetails.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_BackupFolderPath))
                         {
-                            ltBackupFolder = ZHelperRoutines.NullObjToString(_runtimeDetails[ZGlobals.RuntimeParameters.ConfigFileBackup]);
+                            ltBackupFolder = ZHelperRoutines.NullObjToString(_runtimeDetails[GlobalTypes.ZP_TaskExecutionDataElement_BackupFolderPath]);
                         }
 
                         if (ltBackupFolder.Length > 0 && System.IO.File.Exists(loFile.TargetPath) == true)

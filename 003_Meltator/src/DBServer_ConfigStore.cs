@@ -441,11 +441,11 @@ namespace Meltator
             try
             {
                 //Initialize variables
-                if (_data != null && _data.ContainsKey((int)ExecutionType.VerboseMode))
-                    lb_verbose = (bool)_data[(int)ExecutionType.VerboseMode];
+                if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
+                    lb_verbose = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
-                if (_data != null && _data.ContainsKey((int)ExecutionType.ParseSQL))
-                    lb_parseSQL = (bool)_data[(int)ExecutionType.ParseSQL];
+                if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
+                    lb_parseSQL = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
 
                 //Open SQL Server connection and pass it to child objects
                 loHelper = new SQLHelperSMO();
@@ -472,7 +472,7 @@ namespace Meltator
                 // throws if the key is already present, so the same _data table cannot be passed
                 // to a second run without removing it first. A null _data passes the earlier
                 // checks and fails here.
-                _data.Add((int)ExecutionType.SQLHelper, loHelper);
+                _data.Add(GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef, loHelper);
 
                 //Get the max execution order so that we can run a for loop to execute tasks in the right order
                 foreach (string key in Tasks.innerList.Keys)
@@ -559,11 +559,11 @@ namespace Meltator
             try
             {
                 //Initialize variables
-                if (_data != null && _data.ContainsKey((int)ExecutionType.VerboseMode))
-                    lb_verbose = (bool)_data[(int)ExecutionType.VerboseMode];
+                if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
+                    lb_verbose = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
-                if (_data != null && _data.ContainsKey((int)ExecutionType.ParseSQL))
-                    lb_parseSQL = (bool)_data[(int)ExecutionType.ParseSQL];
+                if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
+                    lb_parseSQL = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
 
                 // With parsing turned off there is nothing to check, and success is returned
                 // before any connection is opened.
@@ -585,7 +585,7 @@ namespace Meltator
 
                 // Same as in ExecuteServerTasks: the helper key must not already be in _data, or
                 // Add throws.
-                _data.Add((int)ExecutionType.SQLHelper, loHelper);
+                _data.Add(GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef, loHelper);
 
                 //Get the max execution order so that we can run a for loop to parse tasks in the right order
                 foreach (string key in Tasks.innerList.Keys)
@@ -1009,14 +1009,14 @@ namespace Meltator
                     if (!System.IO.File.Exists(value))
                     {
                         lbDefaultsGranted = false;
-                        ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_Global.ZP_Text_ValidSQLScriptPath_Missing);
-                        ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_Global.ZP_Text_Exclamation);
+                        ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_FileNotExists);
+                        ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         System.Windows.Forms.MessageBox.Show(ls_msg.Replace("$$$", value), ls_title);
                     }
                     else if (!value.Trim().ToLower().EndsWith(".sql"))
                     {
-                        ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_Global.ZP_Text_InvalidSQLFileExtention);
-                        ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_Global.ZP_Text_Exclamation);
+                        ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_IncorrectFileExt_SQL);
+                        ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         System.Windows.Forms.MessageBox.Show(ls_msg.Replace("$$$", value), ls_title);
                         lbDefaultsGranted = false;
                     }
@@ -1061,7 +1061,7 @@ namespace Meltator
 
 			try
 			{
-				if (_data == null || !_data.ContainsKey((int)ExecutionType.ScriptFilesDirectoryPath))
+				if (_data == null || !_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath))
 				{
 					_exception = new System.Exception("Failed to locate Script files and execute Server Task: " + ScriptID);
 					ZHelperRoutines.LogException(_exception);
@@ -1070,17 +1070,17 @@ namespace Meltator
 
 				// A missing helper means no connection was opened by the server. The method fails
 				// with no exception set.
-				if (!_data.ContainsKey((int)ExecutionType.SQLHelper))
+				if (!_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef))
 					return false;
 
 				// The ParseSQL flag, not VerboseMode, is read into lb_verbose and passed to
 				// ExecuteScript as its last argument.
-				if (_data != null && _data.ContainsKey((int)ExecutionType.ParseSQL))
-					lb_verbose = (bool)_data[(int)ExecutionType.ParseSQL];
+				if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
+					lb_verbose = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
 					
-                loHelper = (SQLHelperSMO)_data[(int)ExecutionType.SQLHelper];
+                loHelper = (SQLHelperSMO)_data[GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef];
 					
-				ls_path = _data[(int)ExecutionType.ScriptFilesDirectoryPath].ToString();
+				ls_path = _data[GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath].ToString();
 				// A trailing backslash is added only if it is missing, so a directory given with
 				// or without one produces the same path.
 				ls_path = ls_path.EndsWith(@"\") ? ls_path : ls_path + @"\";

@@ -16,6 +16,7 @@ namespace Meltator {
     #region "User Enums"
    
     public enum ActionRequestType {
+        UndefinedActionRequest = 0,
         addWebServer = 1,
         configureWebServer = 2,
         deleteWebServer = 3,
@@ -39,7 +40,8 @@ namespace Meltator {
         initiateReleaseCheckListConfiguration = 61,
         configureReleaseCheckList = 62,
         navigateToDefaultView = 71,
-        compileSolution = 72
+        compileSolution = 72,
+        ActionTaken = 81
     }
     /// <summary>
     /// These values are stored as integers in the ServerType columns and cast back on load, so
@@ -84,7 +86,8 @@ namespace Meltator {
         Condition_MustNotPreExist = 2,
         Action_CopyIfNotExists = 11,
         Action_ReplaceIfExist = 12,
-        Action_RemoveIfExists = 13
+        Action_RemoveIfExists = 13,
+        Reserved = 99
     }
     /// <summary>
     /// The numbers are grouped in decades (roots, per-type roots, computers, file system) and then

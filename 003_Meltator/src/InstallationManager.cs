@@ -4,9 +4,6 @@ using System.DirectoryServices;
 using System.Net.Sockets;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo;
-using ZCommonHelperRoutines;
-using System.Management.Automation.Runspaces;
 
 
 namespace Meltator

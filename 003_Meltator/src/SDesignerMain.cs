@@ -6,15 +6,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
 using System.Security.Principal;
 using System.DirectoryServices;
 using System.Diagnostics;
-using System.Management.Automation; 
 
 using ZCustomFunctions;
-using ZInstaller;
 
 using NetHelper;
 
@@ -1016,8 +1012,8 @@ namespace Meltator
         {
             try
             {
-                string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.ExitRequestConfirmation);
-                string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.Confirmation);
+                string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_ConfirmAppExit);
+                string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
                 if (lbAppExitAlreadyConfirmed == false && lbSomeSolutionLoaded == true)
                 {
                     DialogResult liResponse = MessageBox.Show(lsConfirmationQuestion, lsMessageBoxCaption, MessageBoxButtons.YesNoCancel);
@@ -1260,8 +1256,8 @@ namespace Meltator
 
         private void NewSolutionRequest()
         {
-            string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.DefineNewSolutionConfirmationMessage);
-            string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.Confirmation);
+            string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_ReconfirmNewSolutionRequest);
+            string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
             DialogResult loDialogResult;
             if (lbSomeSolutionLoaded)
             {
@@ -1283,8 +1279,8 @@ namespace Meltator
         {
             try
             {
-                string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.ExitRequestConfirmation);
-                string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZGlobal.ZP_ResourceGroups.Global, ZGlobal.GlobalStringIDs.Confirmation);
+                string lsConfirmationQuestion = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_ConfirmAppExit);
+                string lsMessageBoxCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
                 if (lbSomeSolutionLoaded == true)
                 {
                     DialogResult liResponse = MessageBox.Show(lsConfirmationQuestion, lsMessageBoxCaption, MessageBoxButtons.YesNoCancel);

@@ -1223,7 +1223,7 @@ namespace Meltator {
                     oTask.ScriptingEngine = oScriptExecution.ScriptingEngine;
                     // Web script tasks are saved with the shared ScriptExecution type code, not
                     // the task's own TaskType.
-                    oTask.TaskType = (byte)ServerTasks.ScriptExecution;
+                    oTask.TaskType = (byte)WebServerTasks.ScriptExecution;
                     oTask.ExcludeItemExecution = oScriptExecution.ExcludeItemExecution;
                     // ValidateResponse is stored as the inverse of NoWait.
                     oTask.ValidateResponse = oScriptExecution.NoWait ? false : true;

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Microsoft.Win32;
-using Microsoft.SqlServer.Management.Common;
 using System.ComponentModel;
-using ASMNetLIB;
 using System.Collections;
-using ASMNetLIB.NetHelperSMO;
 using System.Windows.Forms;
 
 namespace Meltator

@@ -600,7 +600,7 @@ namespace Meltator
         //*****************************************
         //******** C O M M O N   R O U T I N E S ***********
         //*****************************************
-        public static string NullObjToString(object _anyThing)
+        public static string NullObjToString(this object _anyThing)
         {
             if (_anyThing != null)
                 return _anyThing.ToString();
