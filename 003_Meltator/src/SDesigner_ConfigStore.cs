@@ -764,11 +764,9 @@ namespace Meltator {
 
         public bool LoadSolution(System.Collections.Hashtable _data) {
             try {
-                // The file path is expected under the string key "1" in the Hashtable. True is
-                // returned even when the inner load fails, because that overload reports failure
-                // by return value, not by exception.
-                this.LoadSolution(_data["1"].ToString());
-                return true;
+                // The file path is expected under the string key "1" in the Hashtable. The inner
+                // load reports failure by return value, not by exception.
+                return this.LoadSolution(_data["1"].ToString());
             } catch (Exception e) {
                 ZHelperRoutines.LogError(this.ToString() + ".LoadSolution", e);
                 return false;
@@ -1713,6 +1711,7 @@ namespace Meltator {
 
 
         private void RefreshReleaseChecklist() {
+            this.ReleaseChecklistItems.Clear();
             foreach (SolutionData.ReleaseChecklistItemRow oRow in this.ld_SolutionData.ReleaseChecklistItem.Rows) {
                 this.ReleaseChecklistItems.Add(oRow);
             }
