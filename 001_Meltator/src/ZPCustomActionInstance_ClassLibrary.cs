@@ -547,7 +547,7 @@ namespace Meltator
 
                                         // This is a plain substring test, without the markers.
                                         // With utilpath present, the whole resolved format becomes
-                                        // FileName and no Arguments are set. Otherwise the quoted
+                                        // FileName and no Arguments are set. Otherwise the
                                         // utility path is the FileName and the format is the
                                         // arguments.
                                         if (_action.CommandLineFormat.Contains(ZPCustomActionInstance.CustomActionVariables_UtilPath))
@@ -564,8 +564,8 @@ namespace Meltator
                                         else
                                         {
                                             // Resolves only the utility path, with its
-                                            // placeholders filled in, and wraps it in quotes.
-                                            _fileName = "\"" + ExecuteActions_ResolveEnvVariablesAndBuildCommand(_action, _targetFile, _runtimeDetails, true) + "\"";
+                                            // placeholders filled in.
+                                            _fileName = ExecuteActions_ResolveEnvVariablesAndBuildCommand(_action, _targetFile, _runtimeDetails, true);
                                             _arguments = ExecuteActions_ResolveEnvVariablesAndBuildCommand(_action, _targetFile, _runtimeDetails, false);
 
                                             if (_showTrace)
