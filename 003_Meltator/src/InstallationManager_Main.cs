@@ -12,7 +12,7 @@ using System.Linq;
 
 using Meltator;
 
-using Meltator.MetaDataStructs;
+using ZCustomFunctions;
 
 namespace Meltator {
 	public partial class InstallationManager_Main : Form {
