@@ -154,7 +154,6 @@ namespace Meltator
             this.txtPassword.Enabled = false;
             this.txtPassword.Location = new System.Drawing.Point(132, 149);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PromptChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(210, 20);
             this.txtPassword.TabIndex = 6;
             this.txtPassword.Tag = "Y__________";
@@ -167,7 +166,6 @@ namespace Meltator
             this.txtConfirmPassword.Enabled = false;
             this.txtConfirmPassword.Location = new System.Drawing.Point(132, 174);
             this.txtConfirmPassword.Name = "txtConfirmPassword";
-            this.txtConfirmPassword.PromptChar = '*';
             this.txtConfirmPassword.Size = new System.Drawing.Size(210, 20);
             this.txtConfirmPassword.TabIndex = 7;
             this.txtConfirmPassword.Tag = "Y__________";

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Meltator.Tests
+{
+	/// <summary>
+	/// Answers the modal dialogs (message boxes, prompts) that the code under test opens on the UI
+	/// thread: a WinForms timer ticks inside the dialog's message loop and closes each modal form
+	/// with the answer that the handler gives for it (null leaves it open). Every dialog it closed
+	/// is recorded with its caption and text.
+	/// </summary>
+	public sealed class Dialogs : IDisposable
+	{
+		private readonly Timer timer = new Timer();
+		public readonly List<string> Seen = new List<string>();
+
+		public Dialogs(Func<Form, DialogResult?> answer)
+		{
+			timer.Interval = 100;
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) {
+					if (!form.Modal) continue;
+					DialogResult? result = answer(form);
+					if (result == null) continue;
+					Seen.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+					form.DialogResult = result.Value;
+				}
+			};
+			timer.Start();
+		}
+
+		/// <summary>Answers every modal dialog with the same result.</summary>
+		public Dialogs(DialogResult answer) : this(f => answer) { }
+
+		public void Dispose()
+		{
+			timer.Stop();
+			timer.Dispose();
+		}
+	}
+}
