@@ -847,7 +847,8 @@ namespace Meltator
 								zpFile = (ZPFile)zpFolder.Files.innerList[fileKey];
 							
 								targetPath		= targetFolder + zpFile.Name;
-								zpFile.TargetPath = targetPath;
+								// the full path in this system's form, as the custom actions hand it to their tool
+								zpFile.TargetPath = System.IO.Path.GetFullPath(targetPath);
 
 								errorMsg = "";
 								if (IsPathInsideFolder(targetFolder, targetPath) == false)
@@ -1238,8 +1239,8 @@ namespace Meltator
 		private static bool IsPathInsideFolder(string _folderPath, string _fullPath)
 		{
 			string folder = System.IO.Path.GetFullPath(_folderPath);
-			if (folder.EndsWith(@"\") == false)
-				folder = folder + @"\";
+			if (folder.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) == false)
+				folder = folder + System.IO.Path.DirectorySeparatorChar;
 
 			return System.IO.Path.GetFullPath(_fullPath).StartsWith(folder, StringComparison.OrdinalIgnoreCase);
 		}
