@@ -1080,7 +1080,8 @@ namespace Meltator
                 sh.LoggingEnabled = true;
                 
                 _forceteleUpload = false;
-                LResult = sh.SendFile(_targetComputer, this.AgentPortOnRemoteMachine, _useDirectCopyMethod, oFileInfo, out _forceteleUpload);
+                // files replaced on the target (their ids are in the list) are sent even when the agent holds the same copy
+                LResult = sh.SendFile(_targetComputer, this.AgentPortOnRemoteMachine, _fileListToForceUpload.Contains(sFileName), oFileInfo, out _forceteleUpload);
                 // The socket is closed only when still connected after the send.
                 if (sh.ListnerSocket.Connected)
                 {
