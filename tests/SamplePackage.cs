@@ -63,6 +63,7 @@ namespace Meltator.Tests
 			edit.AttributeName = "value";
 			edit.AttributeValue = "new";
 			ServerTask_ScriptExecution script = (ServerTask_ScriptExecution)app.Tasks.Add(AppServerTasks.ScriptExecution);
+			script.ExecutionOrder = app.Tasks.NewTaskExecutionOrder;
 			script.ScriptID = "setup";
 			script.ScriptingEngine = "VBScript";
 			script.ScriptFilePath = Path.Combine(src, "setup.vbs");
@@ -71,9 +72,11 @@ namespace Meltator.Tests
 			db.ServerName = "DB Server 1";
 			db.SQLConnectionString = ConnectionString;
 			ServerTask_SQLScriptExecution sql = (ServerTask_SQLScriptExecution)db.Tasks.Add(DBServerTasks.SQLScriptExecution);
+			sql.ExecutionOrder = db.Tasks.NewTaskExecutionOrder;
 			sql.ScriptID = "create";
 			sql.ScriptFilePath = Path.Combine(src, "create.sql");
 			ServerTask_SQLCommandExecution command = (ServerTask_SQLCommandExecution)db.Tasks.Add(DBServerTasks.SQLCommandExecution);
+			command.ExecutionOrder = db.Tasks.NewTaskExecutionOrder;
 			command.CommandID = "insert";
 			command.SQLCommandText = "INSERT INTO " + p.Table + " VALUES (2)";
 
