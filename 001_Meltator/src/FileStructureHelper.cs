@@ -1204,6 +1204,8 @@ namespace Meltator
 			catch(Exception ex)
 			{
 				CopySolutionFiles_HandleException(ex, false);
+				// the copy stops with its GAC error, not reported over by the steps after it
+				throw;
 			}
 			finally
 			{
