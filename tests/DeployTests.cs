@@ -42,7 +42,7 @@ namespace Meltator.Tests
 		}
 
 		/// <summary>The agent service as a child process: mono-service --no-daemon -l:lock MeltatorAgent.exe.</summary>
-		sealed class Agent : IDisposable
+		internal sealed class Agent : IDisposable
 		{
 			public int Port;
 			public string Build, Log;

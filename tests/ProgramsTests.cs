@@ -1,13 +1,16 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using NetHelper;
 using Xunit;
 
 namespace Meltator.Tests
 {
 	/// <summary>
-	/// Each program starts: the two windows behind the licence check, the script-launch driver.
+	/// Each program starts: the two windows behind the licence check, the agent service, the
+	/// script-launch driver.
 	/// </summary>
 	public class ProgramsTests
 	{
@@ -48,6 +51,31 @@ namespace Meltator.Tests
 			Dialogs dialogs;
 			Assert.EndsWith("(Evaluation)", StartWithoutLicence(() => new InstallationManager_Main(), out dialogs));
 			Assert.Single(dialogs.Seen);
+		}
+
+		[Fact]
+		public void Agent_ListensOnItsPortAndAnswersAStatusQuery()
+		{
+			using (DeployTests.Agent agent = DeployTests.Agent.Start()) {
+				string host = Environment.MachineName;
+				Assert.NotNull(new SocketHelper().CheckRemoteServerAvailablity(host, agent.Port));
+
+				// A verification of a solution the agent never received leaves an error in its status.
+				SocketHelper client = new SocketHelper();
+				Assert.True(client.Connect(host, agent.Port, host, false));
+				client.SendMessage(client.BuildCommandMsg(SocketHelper.SocketTalkRequestType.MsgStartLocalFileCopyForVerification, "missing.xml", "binding1"));
+				client.ListnerSocket.Close();
+				Thread.Sleep(3000);
+				SocketHelper query = new SocketHelper();
+				Assert.True(query.Connect(host, agent.Port, host, false));
+				query.SendMessage(query.BuildCommandMsg(SocketHelper.SocketTalkRequestType.MsgGetProgress, "binding1"));
+				SocketHelper.SocketTalkRequestType code;
+				string data;
+				string[] fields;
+				Assert.True(query.ReceiveMessage(10000, out code, out data, out fields));
+				Assert.Equal(SocketHelper.SocketTalkRequestType.MsgErrorReportedByAgent, code);
+				Assert.Equal("binding1", fields[1]);
+			}
 		}
 
 		[Fact]
