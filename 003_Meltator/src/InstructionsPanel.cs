@@ -247,6 +247,7 @@ namespace Meltator
             // 
             // toolStrip_Back
             // 
+            this.toolStrip_Back.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip_Back.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStrip_Back.ForeColor = System.Drawing.Color.Black;
             this.toolStrip_Back.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -259,6 +260,7 @@ namespace Meltator
             // toolStrip_Next
             // 
             this.toolStrip_Next.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStrip_Next.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip_Next.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStrip_Next.ForeColor = System.Drawing.Color.Black;
             this.toolStrip_Next.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -272,6 +274,7 @@ namespace Meltator
             // toolStrip_MiddleButton
             // 
             this.toolStrip_MiddleButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStrip_MiddleButton.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip_MiddleButton.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStrip_MiddleButton.ForeColor = System.Drawing.Color.Black;
             this.toolStrip_MiddleButton.ImageTransparentColor = System.Drawing.Color.Magenta;

@@ -934,6 +934,7 @@ namespace Meltator
             // The controller is created only after the license check lets startup continue, and
             // ActionRequest needs it to be non-null.
             lo_Controller = new SDesigner_Controller(this);
+            SplitContainer_Main.Visible = true;
             ActionRequest(ActionRequestType.startNewSolution, null, null);
             RefreshRecentFilesList();
         }
