@@ -1784,6 +1784,7 @@ namespace Meltator
 				this.RefreshFoldersList(this.FolderList.Nodes[0]);
 				this.FolderList.Sort();
 				this.FolderList.ExpandAll();
+				this.FolderList.SelectedNode = this.FolderList.Nodes[0];
 				System.Windows.Forms.ToolTip newToolTip = new System.Windows.Forms.ToolTip();
 				newToolTip.SetToolTip(this.BCommand_SetDINstructions, "Set Deployment Action");
 
