@@ -20,6 +20,8 @@ namespace Meltator.Tests
 		protected SDesignerMain Main;
 		protected Func<Form, DialogResult?> Answer = f => DialogResult.No;
 		readonly Dialogs dialogs;
+		Func<Form, bool> modal;
+		Form driven;
 		readonly string logDir;
 		static readonly FieldInfo prefDir = typeof(UserPrefrencesHelper).GetField("PrefrenceFileDir", BindingFlags.NonPublic | BindingFlags.Static);
 		readonly object oldPrefDir;
@@ -34,7 +36,7 @@ namespace Meltator.Tests
 			prefDir.SetValue(null, Dir + @"\prefs\");
 			logDir = ZHelperRoutines.LogFilesDir;
 			ZHelperRoutines.LogFilesDir = Dir + @"\";
-			dialogs = new Dialogs(f => Answer(f));
+			dialogs = new Dialogs(f => f == driven || modal != null && modal(f) ? null : Answer(f));
 		}
 
 		public void Dispose()
@@ -205,6 +207,106 @@ namespace Meltator.Tests
 			string file = Path.Combine(Dir, name);
 			File.WriteAllText(file, text);
 			return file;
+		}
+
+		/// <summary>
+		/// Clicks the button that opens the modal form T, runs body on it from its own message loop
+		/// (so that the dialogs body opens are answered too), then closes it.
+		/// </summary>
+		protected void InModal<T>(Control owner, string button, Action<T> body) where T : Form
+		{
+			Exception failure = null;
+			modal = f => {
+				if (!(f is T)) return false;
+				modal = null;
+				driven = f;
+				f.BeginInvoke(new Action(() => {
+					try { body((T)f); } catch (Exception e) { failure = e; }
+					f.Close();
+				}));
+				return true;
+			};
+			Click(owner, button);
+			modal = null;
+			driven = null;
+			if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+		}
+
+		/// <summary>Drops files or folders from outside onto a control, as Explorer does.</summary>
+		protected static void Drop(Control target, params string[] paths)
+		{
+			DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+			Raise(target, "OnDragDrop", e);
+		}
+
+		protected static void Raise(Control target, string method, EventArgs e)
+		{
+			target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+			Application.DoEvents();
+		}
+
+		protected static TreeNode Node(TreeView tree, string text)
+		{
+			return All(tree.Nodes).First(n => n.Text == text);
+		}
+
+		static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode n in nodes) {
+				yield return n;
+				foreach (TreeNode c in All(n.Nodes)) yield return c;
+			}
+		}
+
+		protected static ZPFolder Folder(ZPFileStructure fs, string name)
+		{
+			return fs.Folders.innerList.Values.Cast<ZPFolder>().Single(f => f.Name == name);
+		}
+
+		protected static ZPFile File_(ZPFolder folder, string name)
+		{
+			return folder.Files.innerList.Values.Cast<ZPFile>().Single(f => f.Name == name);
+		}
+
+		protected string Tree(params string[] files)
+		{
+			foreach (string f in files) {
+				string path = Path.Combine(Dir, f);
+				Directory.CreateDirectory(Path.GetDirectoryName(path));
+				File.WriteAllText(path, f);
+			}
+			return Dir;
+		}
+
+		/// <summary>New solution with one web server, its editor open.</summary>
+		protected ConfigWebServer WebServerEditor(string name = "Front")
+		{
+			Start();
+			NewSolution("Shop");
+			Link(Wizard.RightLink);
+			ConfigWebServer web = Editor<ConfigWebServer>();
+			Find<TextBox>(web, "txtServerName").Text = name;
+			return web;
+		}
+
+		protected ZPFileStructure SavedFiles()
+		{
+			Menu("saveToolStripMenuItem1");
+			return Only<WebServer>(Read(SolutionFile("Shop")).WebServers.innerList).FileStructure;
+		}
+
+		/// <summary>
+		/// Adds the CustomActionTemplatePath setting (the Designer's App.config names it) to the test
+		/// host's settings, pointing at the project's template file (Mono keeps the loaded settings in
+		/// ConfigurationManager.configSystem).
+		/// </summary>
+		protected static void UseTemplates()
+		{
+			object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			System.Configuration.Configuration config = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+			string repo = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(DesignerTests).Assembly.CodeBase).LocalPath), "..", "..", "..", ".."));
+			config.AppSettings.Settings.Remove("CustomActionTemplatePath");
+			config.AppSettings.Settings.Add("CustomActionTemplatePath", Path.Combine(repo, "003_Meltator", "src", "CustomActionTemplates.xml"));
 		}
 
 		// ---- the jobs ----
@@ -399,6 +501,104 @@ namespace Meltator.Tests
 			Assert.Equal("Data Source=127.0.0.1,5433;Initial Catalog=meltator", back.SQLConnectionString);
 			Assert.Equal(new[] { "ServerTask_SQLScriptExecution", "ServerTask_ScriptExecution", "ServerTask_SQLCommandExecution" }, Kinds(back.Tasks.innerList));
 			Assert.Equal("select 1", back.Tasks.innerList.Values.OfType<ServerTask_SQLCommandExecution>().Single().SQLCommandText);
+		}
+
+		[Fact]
+		public void FileManager_FoldersFixedPathFolderGacAndDroppedFolder_AreSavedAndReadBack()
+		{
+			ConfigWebServer web = WebServerEditor();
+			Tree(@"site/index.html", @"site/css/a.css");
+			InModal<FileManager>(web, "toolStripButton_FileStructureConfig", fm => {
+				TreeView folders = Find<TreeView>(fm, "FolderList");
+				Assert.Equal("$GAC$", folders.Nodes[0].Nodes[0].Tag);
+				Click(fm, "toolStripButton_AddFolder");
+				folders.SelectedNode.EndEdit(true);
+				Click(fm, "toolStripButton_AddFixedFolder");
+				folders.SelectedNode.EndEdit(true);
+				int asked = 0;	// a refused path is asked for again: answer once, then cancel
+				Answer = f => f is InputBox ? (asked++ == 0 ? Type(f, "/srv/shop") : DialogResult.Cancel) : DialogResult.OK;
+				Click(fm, "toolStripButton_SetInstallationPath");
+				folders.SelectedNode = folders.Nodes[0];
+				Answer = f => DialogResult.Yes;
+				Drop(folders, Path.Combine(Dir, "site"));
+				folders.SelectedNode = Node(folders, "$New Folder$");
+				folders.ContextMenuStrip.Items["MenuItem_RemoveFolder"].PerformClick();
+			});
+
+			ZPFileStructure back = SavedFiles();
+			Assert.True(Folder(back, "Assembly Cache (GAC)").IsSystemFolder);
+			Assert.Equal("/srv/shop", Folder(back, "$New Fixed Folder$").Path);
+			Assert.True(Folder(back, "$New Fixed Folder$").IsFixedNameFolder);
+			ZPFolder site = Folder(back, "site");
+			Assert.Equal(Path.Combine(Dir, "site", "index.html"), File_(site, "index.html").FullPath);
+			Assert.Equal(site.ID, Folder(back, "css").ParentId);
+			Assert.Single(Folder(back, "css").Files.innerList);
+			Assert.DoesNotContain(back.Folders.innerList.Values.Cast<ZPFolder>(), f => f.Name == "$New Folder$");
+		}
+
+		[Fact]
+		public void FileManager_FilesAddedRemovedInstructionsAndAssemblyVersions_AreSavedAndReadBack()
+		{
+			ConfigWebServer web = WebServerEditor();
+			Tree("web.config", "old.txt", "notes.txt");
+			string dll = Path.Combine(Dir, "xunit.core.dll");
+			File.Copy(typeof(FactAttribute).Assembly.Location, dll);
+			InModal<FileManager>(web, "toolStripButton_FileStructureConfig", fm => {
+				TreeView folders = Find<TreeView>(fm, "FolderList");
+				ListView files = Find<ListView>(fm, "FileList");
+				Click(fm, "toolStripButton_AddFolder");
+				folders.SelectedNode.EndEdit(true);
+				Answer = f => Pick(f, Path.Combine(Dir, "web.config"));
+				Click(fm, "toolStripButton_AddFile");
+				Drop(files, Path.Combine(Dir, "old.txt"), Path.Combine(Dir, "notes.txt"));
+				Assert.Equal(3, files.Items.Count);
+				foreach (ListViewItem i in files.Items) i.Checked = i.Text == "old.txt";
+				Find<ComboBox>(fm, "cboDeploymentInstruction").SelectedValue = FileDeploymentAction.Action_RemoveIfExists.ToString();
+				Find<Button>(fm, "BCommand_SetDINstructions").PerformClick();
+				foreach (ListViewItem i in files.Items) i.Checked = i.Text == "notes.txt";
+				Click(fm, "toolStripButton_RemoveFile");
+				folders.SelectedNode = Node(folders, "Assembly Cache (GAC)");
+				Drop(files, Path.Combine(Dir, "notes.txt"), dll);
+				Assert.Single(files.Items);	// only assemblies go into the GAC folder
+				files.Items[0].Checked = true;
+				Click(fm, "toolStripButton_GetAssemblyVersion");
+			});
+
+			ZPFileStructure back = SavedFiles();
+			ZPFolder folder = Folder(back, "$New Folder$");
+			Assert.Equal(new[] { "old.txt", "web.config" }, folder.Files.innerList.Values.Cast<ZPFile>().Select(f => f.Name).OrderBy(n => n).ToArray());
+			Assert.Equal(FileDeploymentAction.Action_RemoveIfExists, File_(folder, "old.txt").DeploymentInstruction);
+			Assert.Equal(FileDeploymentAction.Action_ReplaceIfExist, File_(folder, "web.config").DeploymentInstruction);
+			Assert.Equal(System.Reflection.AssemblyName.GetAssemblyName(dll).Version.ToString(), File_(Folder(back, "Assembly Cache (GAC)"), "xunit.core.dll").Version);
+		}
+
+		[Fact]
+		public void CustomFileAction_FromTheTemplates_IsLinkedToTheCheckedFilesAndSaved()
+		{
+			ConfigWebServer web = WebServerEditor();
+			Tree("run.sh", "readme.txt");
+			UseTemplates();
+			InModal<FileManager>(web, "toolStripButton_FileStructureConfig", fm => {
+				TreeView folders = Find<TreeView>(fm, "FolderList");
+				ListView files = Find<ListView>(fm, "FileList");
+				Click(fm, "toolStripButton_AddFolder");
+				folders.SelectedNode.EndEdit(true);
+				Answer = f => DialogResult.OK;
+				Drop(files, Path.Combine(Dir, "run.sh"), Path.Combine(Dir, "readme.txt"));
+				foreach (ListViewItem i in files.Items) i.Checked = i.Text == "run.sh";
+				Click(fm, "toolStripButton_ConfigCustomAction");
+				ComboBox templates = Find<ComboBox>(fm, "cboActionTemplate");
+				Assert.Equal(3, templates.Items.Count);
+				templates.SelectedValue = "MakeExecutable";
+				Raise(Find<LinkLabel>(fm, "Command_SaveConfiguration"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+			});
+
+			ZPFileStructure back = SavedFiles();
+			ZPCustomActionInstance action = back.CustomActionInstances.Cast<ZPCustomActionInstance>().Single();
+			Assert.Equal("MakeExecutable", action.ActionTemplateID);
+			Assert.Equal("/bin/chmod", action.CommandLineUtilFullPath);
+			Assert.Equal("After Build Files Deployed", action.WhenToTrigger);
+			Assert.Equal(File_(Folder(back, "$New Folder$"), "run.sh").ID, action.LinkedFilesID.Cast<string>().Single());
 		}
 
 		[Fact]

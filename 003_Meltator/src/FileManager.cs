@@ -2310,9 +2310,9 @@ namespace Meltator
 
 			try
 			{
-				// The folder name is the part after the last backslash: "C:\Data\Logs" gives
-				// "Logs". With no backslash, LastIndexOf returns -1 and the whole path is used.
-				counter = _folderPath.LastIndexOf("\\");
+				// The folder name is the part after the last directory separator: "C:\Data\Logs"
+				// gives "Logs". With no separator, LastIndexOf returns -1 and the whole path is used.
+				counter = _folderPath.LastIndexOf(Path.DirectorySeparatorChar);
 				folderName = _folderPath.Substring(counter + 1);
 
 				statusStripLabel.Text = "Adding folder contents: " + _folderPath;

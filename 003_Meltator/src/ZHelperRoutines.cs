@@ -638,7 +638,7 @@ namespace Meltator
                 
 
                 //Check _theValue against illegal characters in a path
-                Regex _rx = new Regex(@"[/*?'""<>|]");
+                Regex _rx = new Regex(@"[/*?'""<>|]".Replace(Path.DirectorySeparatorChar.ToString(), ""));
                 bool _containsSpecialChar = _rx.Match(_strInput).Success;
 
                 //Check for Path.HasExtension()
