@@ -168,10 +168,10 @@ namespace Meltator.Tests
 		}
 
 		/// <summary>Picks a task kind in the editor's combo and clicks Add.</summary>
-		protected void AddTask(Control editor, string combo, object kind)
+		protected void AddTask(Control editor, string combo, object kind, string add = "BCommand_AddServerTask")
 		{
 			Find<ComboBox>(editor, combo).SelectedValue = kind.ToString();
-			Find<Button>(editor, "BCommand_AddServerTask").PerformClick();
+			Find<Button>(editor, add).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -307,6 +307,20 @@ namespace Meltator.Tests
 			string repo = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(DesignerTests).Assembly.CodeBase).LocalPath), "..", "..", "..", ".."));
 			config.AppSettings.Settings.Remove("CustomActionTemplatePath");
 			config.AppSettings.Settings.Add("CustomActionTemplatePath", Path.Combine(repo, "003_Meltator", "src", "CustomActionTemplates.xml"));
+		}
+
+		/// <summary>Puts a folder with files (written to the temp folder) into a server's structure.</summary>
+		protected ZPFolder AddFiles(Server_Abstract server, string folderName, params string[] files)
+		{
+			ZPFolder folder = new ZPFolder("$" + Guid.NewGuid(), folderName, "", false);
+			server.FileStructure.Folders.Add(folder);
+			foreach (string f in files) {
+				string path = Path.Combine(Dir, folderName, f);
+				Directory.CreateDirectory(Path.GetDirectoryName(path));
+				File.WriteAllText(path, "<configuration><appSettings /></configuration>");
+				folder.Files.Add(new ZPFile(Guid.NewGuid().ToString(), f, path, FileDeploymentAction.Action_ReplaceIfExist, "0", "", folder.ID));
+			}
+			return folder;
 		}
 
 		// ---- the jobs ----
@@ -599,6 +613,171 @@ namespace Meltator.Tests
 			Assert.Equal("/bin/chmod", action.CommandLineUtilFullPath);
 			Assert.Equal("After Build Files Deployed", action.WhenToTrigger);
 			Assert.Equal(File_(Folder(back, "$New Folder$"), "run.sh").ID, action.LinkedFilesID.Cast<string>().Single());
+		}
+
+		[Fact]
+		public void ConfigurationFilesSettings_ElementAndAttributeTasksOfAServersConfigFile_AreSavedAndReadBack()
+		{
+			ConfigWebServer web = WebServerEditor();
+			ZPFolder bin = AddFiles(web.WebServerConfiguration, "bin", "web.config", "readme.txt");
+			Click(web, "toolStrip_Next");
+			Link(Wizard.LeftLink);		// skip app server
+			Link(Wizard.LeftLink);		// skip database server
+			Link(Wizard.RightLink);		// Configuration Files Settings
+			SetConfigFilesSettings config = Editor<SetConfigFilesSettings>();
+			ComboBox files = Find<ComboBox>(config, "cboConfigFiles");
+			Assert.Equal(1, files.Items.Count);		// only .config/.xml files are offered
+			AddTask(config, "cboConfigTasks", ConfigFileTasks.ConfigureAttribute, "BCommand_AddConfigTask");
+			Edit(config, "TargetNodeXPath", "/configuration/appSettings/add[@key='a']");
+			Edit(config, "AttributeName", "value");
+			Edit(config, "AttributeValue", "2");
+			AddTask(config, "cboConfigTasks", ConfigFileTasks.ConfigureElement, "BCommand_AddConfigTask");
+			Edit(config, "TargetNodeXPath", "/configuration/appSettings");
+			Edit(config, "ExecutionBehavior", "Append Child Nodes");
+			Edit(config, "ChildNodeXML", "<add key='b' value='1' />");
+			Find<Button>(config, "BCommand_MoveTaskUp").PerformClick();
+			Click(config, "toolStrip_Next");
+			Assert.Equal(ActionRequestType.configureReleaseCheckList, Wizard.RightLink.Tag);
+			Menu("saveToolStripMenuItem1");
+
+			WebServer back = Only<WebServer>(Read(SolutionFile("Shop")).WebServers.innerList);
+			ConfigFileTask_Abstract[] tasks = back.ConfigSettings.innerList.Values.Cast<ConfigFileTask_Abstract>().OrderBy(t => t.ExecutionOrder).ToArray();
+			Assert.Equal(2, tasks.Length);
+			ConfigFileTask_ConfigureElement element = (ConfigFileTask_ConfigureElement)tasks[0];
+			Assert.Equal("Append Child Nodes", element.ExecutionBehavior);
+			Assert.Equal("<add key='b' value='1' />", element.ChildNodeXML);
+			ConfigFileTask_ConfigureAttribute attribute = (ConfigFileTask_ConfigureAttribute)tasks[1];
+			Assert.Equal("value", attribute.AttributeName);
+			Assert.Equal("2", attribute.AttributeValue);
+			Assert.Equal(File_(bin, "web.config").ID, attribute.FileID);
+		}
+
+		[Fact]
+		public void ReleaseChecklist_ItemsAddedEditedAndRemoved_AreSavedAndNotCarriedIntoTheNextSolutionOpened()
+		{
+			Start();
+			NewSolution("Shop");
+			Click(All<SolutionDesignerForm_LeftPane>(Main).Single(), "toolStripButton_InstallationChcklist");
+			ConfigReleaseChecklist checklist = Editor<ConfigReleaseChecklist>();
+			TextBox text = Find<TextBox>(checklist, "txtItemDescription");
+			Button add = Find<Button>(checklist, "BCommand_AddItem");
+			ListView items = Find<ListView>(checklist, "ItemList");
+			text.Text = "Back up the database";
+			Find<CheckBox>(checklist, "chkVerifyItemBeforeDeployment").Checked = true;
+			add.PerformClick();
+			text.Text = "Tell the users";
+			Find<CheckBox>(checklist, "chkVerifyItemBeforeDeployment").Checked = false;
+			add.PerformClick();
+			text.Text = "Typo";
+			add.PerformClick();
+			items.Items[2].Selected = true;
+			Find<Button>(checklist, "BCommand_RemoveCheckListItem").PerformClick();
+			items.Items[1].Selected = true;
+			Raise(items, "OnDoubleClick", EventArgs.Empty);		// back into the box to edit
+			text.Text = "Tell the users by mail";
+			add.PerformClick();
+			Click(checklist, "toolStrip_Next");
+			Assert.IsType<DefaultViewInstructions>(Editor<Control>());
+			Menu("saveToolStripMenuItem1");
+
+			ReleaseChecklistItems back = Read(SolutionFile("Shop")).ReleaseChecklistItems;
+			ReleaseChecklistItem[] saved = back.ItemKeys.Cast<string>().Select(k => back.Item(k)).OrderBy(i => i.DisplayOrder).ToArray();
+			Assert.Equal(new[] { "Back up the database", "Tell the users by mail" }, saved.Select(i => i.ItemDescription).ToArray());
+			Assert.Equal(new[] { true, false }, saved.Select(i => i.VerifyBeforeDeployment).ToArray());
+
+			Answer = f => DialogResult.Yes;		// leave this solution for a new one
+			Menu("newToolStripMenuItem1");		// a second solution, without items, then open each
+			NewSolutionInputs inputs = Editor<NewSolutionInputs>();
+			Find<TextBox>(inputs, "txtAppName").Text = "Blog";
+			Find<TextBox>(inputs, "txtDirectory").Text = Dir;
+			Click(inputs, "toolStrip_Next");
+			Answer = f => Pick(f, SolutionFile("Shop"));
+			Menu("openToolStripMenuItem1");
+			Assert.Equal(2, Store.ReleaseChecklistItems.ItemKeys.Count);
+			Answer = f => Pick(f, SolutionFile("Blog"));
+			Menu("openToolStripMenuItem1");
+			Assert.Equal("Blog", Store.SolutionName);
+			Assert.Equal(0, Store.ReleaseChecklistItems.ItemKeys.Count);
+		}
+
+		[Fact]
+		public void SolutionExplorer_TreeFindPropertiesRemoveRefreshAndAddServer()
+		{
+			ConfigWebServer web = WebServerEditor("Front");
+			AddTask(web, "cboWebServerTasks", WebServerTasks.CreateAppPool);
+			AddFiles(web.WebServerConfiguration, "bin", "web.config");
+			Click(web, "toolStrip_Next");
+			Link(Wizard.RightLink);		// Add Application Server
+			Find<TextBox>(Editor<ConfigAppServer>(), "txtServerName").Text = "Worker";
+			Click(Editor<ConfigAppServer>(), "toolStrip_Next");
+			SolutionDesignerForm_LeftPane pane = All<SolutionDesignerForm_LeftPane>(Main).Single();
+			TreeView tree = Find<TreeView>(pane, "tvSolutionItems");
+			Assert.Equal(new[] { "Front", "Worker" }, new[] { tree.Nodes[0].Nodes[0].Nodes[0].Text, tree.Nodes[0].Nodes[1].Nodes[0].Text });
+			Assert.Equal(new[] { "File Structure", "Server Tasks", "Configurations Tasks" }, tree.Nodes[0].Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+			Answer = f => Type(f, "Work");
+			Click(pane, "toolStripButton_FindItem");
+			Assert.Equal("Worker", tree.SelectedNode.Text);
+			Click(pane, "toolStripButton_Properties");
+			Assert.Equal("Worker", Editor<ConfigAppServer>().AppServerConfiguration.ServerName);
+
+			Answer = f => DialogResult.Yes;		// confirm the removal
+			Click(pane, "toolStripButton_RemoveItem");
+			Assert.Equal(0, Store.AppServers.Count);
+			Assert.IsType<DefaultViewInstructions>(Editor<Control>());	// its open editor closed
+			Assert.Empty(tree.Nodes[0].Nodes[1].Nodes);
+
+			Store.DBServers.Add().ServerName = "Data";
+			tree.ContextMenuStrip.Items["toolStripMenuItem_RefreshSolutionExplorer"].PerformClick();
+			Assert.Equal("Data", tree.Nodes[0].Nodes[2].Nodes[0].Text);
+			Assert.Equal("1 Errors", Find<LinkLabel>(pane, "Command_DisplayErrors").Text);	// "Data" has no task
+
+			Click(pane, "toolStripButton_AddDBServer");
+			Assert.Equal(ActionRequestType.takeNewDBServerDetails, Editor<ConfigDBServer>().CurrentActionMode);
+			Assert.Equal(2, Store.DBServers.Count);
+		}
+
+		[Fact]
+		public void CompileSolution_ListsItsErrorsAndWarningsInTheExplorer()
+		{
+			ConfigWebServer web = WebServerEditor();
+			AddTask(web, "cboWebServerTasks", WebServerTasks.ScriptExecution);
+			Edit(web, "ScriptFilePath", Script("gone.vbs"));
+			File.Delete(Path.Combine(Dir, "gone.vbs"));
+			AddFiles(web.WebServerConfiguration, "a", "app.config");
+			File.WriteAllText(AddFiles(web.WebServerConfiguration, "b", "app.config").Files.innerList.Values.Cast<ZPFile>().Single().FullPath, "other size");
+
+			Menu("ToolStripMenuItem_CompileSolution");
+
+			SolutionDesignerForm_LeftPane pane = All<SolutionDesignerForm_LeftPane>(Main).Single();
+			LinkLabel errors = Find<LinkLabel>(pane, "Command_DisplayErrors");
+			LinkLabel warnings = Find<LinkLabel>(pane, "Command_DisplayWarnings");
+			Assert.Equal("1 Errors", errors.Text);
+			Assert.Contains("Script file not found", (string)errors.Tag);
+			Assert.Equal("1 Warnings", warnings.Text);
+			Assert.Contains("same name (app.config)", (string)warnings.Tag);
+		}
+
+		[Fact]
+		public void BuildSolution_WritesThePackageFolder()
+		{
+			ConfigWebServer web = WebServerEditor();
+			ZPFolder bin = AddFiles(web.WebServerConfiguration, "bin", "web.config");
+			AddTask(web, "cboWebServerTasks", WebServerTasks.ScriptExecution);
+			Edit(web, "ScriptFilePath", Script("warm.vbs"));
+			Click(web, "toolStrip_Next");
+
+			Menu("ToolStripMenuItem_BuildSolution");
+
+			WebServer server = web.WebServerConfiguration;
+			string package = Path.Combine(Dir, "Shop v1.0.0");
+			Assert.True(File.Exists(Path.Combine(package, "Shop.xml")));
+			Assert.True(File.Exists(Path.Combine(package, server.ServerID, bin.ID, File_(bin, "web.config").ID)));
+			string task = server.Tasks.innerList.Values.Cast<ServerTask_ScriptExecution>().Single().TaskID;
+			Assert.Equal("WScript.Echo \"ok\"", File.ReadAllText(Path.Combine(package, server.ServerID, task)));
+			Assert.Single(Seen);	// "Solution contents copied to location ..."
+			Assert.StartsWith("Build Solution", Seen[0]);
+			Assert.True(((SolutionData.NFDataRow)Read(Path.Combine(package, "Shop.xml")).Data.NFData.Rows[0]).IsCompiled);
 		}
 
 		[Fact]
