@@ -268,14 +268,14 @@ namespace Meltator.Tests
 			return folder.Files.innerList.Values.Cast<ZPFile>().Single(f => f.Name == name);
 		}
 
-		protected string Tree(params string[] files)
+		/// <summary>Writes files (relative paths) into the temp folder.</summary>
+		protected void Tree(params string[] files)
 		{
 			foreach (string f in files) {
 				string path = Path.Combine(Dir, f);
 				Directory.CreateDirectory(Path.GetDirectoryName(path));
 				File.WriteAllText(path, f);
 			}
-			return Dir;
 		}
 
 		/// <summary>New solution with one web server, its editor open.</summary>
