@@ -1784,6 +1784,7 @@ namespace Meltator
 				this.RefreshFoldersList(this.FolderList.Nodes[0]);
 				this.FolderList.Sort();
 				this.FolderList.ExpandAll();
+				this.FolderList.SelectedNode = this.FolderList.Nodes[0];
 				System.Windows.Forms.ToolTip newToolTip = new System.Windows.Forms.ToolTip();
 				newToolTip.SetToolTip(this.BCommand_SetDINstructions, "Set Deployment Action");
 
@@ -2309,9 +2310,9 @@ namespace Meltator
 
 			try
 			{
-				// The folder name is the part after the last backslash: "C:\Data\Logs" gives
-				// "Logs". With no backslash, LastIndexOf returns -1 and the whole path is used.
-				counter = _folderPath.LastIndexOf("\\");
+				// The folder name is the part after the last directory separator: "C:\Data\Logs"
+				// gives "Logs". With no separator, LastIndexOf returns -1 and the whole path is used.
+				counter = _folderPath.LastIndexOf(Path.DirectorySeparatorChar);
 				folderName = _folderPath.Substring(counter + 1);
 
 				statusStripLabel.Text = "Adding folder contents: " + _folderPath;
