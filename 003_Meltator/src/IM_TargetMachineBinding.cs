@@ -1655,7 +1655,7 @@ namespace Meltator
             this.label5.ForeColor = Color.Black;
             this.label5.Location = new Point(2, 205);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(640, 348);
+            this.label5.Size = new Size(640, 19);
             this.label5.TabIndex = 81;
             this.label5.Text = "List of servers and binding defined with network computers ";
             this.label5.TextAlign = ContentAlignment.TopCenter;
