@@ -398,8 +398,8 @@ namespace Meltator
             string lsComputerName;
             string lsServerName;
             string lsServerId = "";
-            string lsUserName = "";
-            string lsPassword = "";
+            string lsDomainName = "";
+            string lsComputerFullPath = "";
             Server_Abstract loServer = null;
             TMachineBindingItem loBoundMachine = null;
             ListViewItem loNewListViewItem;
@@ -427,8 +427,8 @@ namespace Meltator
                     loServer = null;
                     return;
                 }
-                // User name and password are always stored empty from this screen.
-                loBoundMachine = ConfigStore.TMachineBindingItems.Add(lsServerId, lsComputerName, lsUserName, lsPassword);
+                // A typed computer name comes with no known domain or full path.
+                loBoundMachine = ConfigStore.TMachineBindingItems.Add(lsServerId, lsComputerName, lsDomainName, lsComputerFullPath);
 
                 lsItemId = loBoundMachine.ItemId;
                 // A row is added only when the store returns a non-empty ItemId, because that id
@@ -493,12 +493,10 @@ namespace Meltator
             }
         }
 
-        private void SetBindingFromNetworkTree(string _computerName, ref Server_Abstract _server)
+        private void SetBindingFromNetworkTree(string _computerName, string _domainName, string _computerFullPath, ref Server_Abstract _server)
         {
             string lsItemId = "";
             string lsComputerName;
-            string lsUserName = "";
-            string lsPassword = "";
             Server_Abstract loServer;
             TMachineBindingItem loBoundMachine = null;
             ListViewItem loNewListViewItem;
@@ -513,7 +511,7 @@ namespace Meltator
                 {
                     return;
                 }
-                loBoundMachine = ConfigStore.TMachineBindingItems.Add(_server.ServerID, lsComputerName, lsUserName, lsPassword);
+                loBoundMachine = ConfigStore.TMachineBindingItems.Add(_server.ServerID, lsComputerName, _domainName, _computerFullPath);
 
                 lsItemId = loBoundMachine.ItemId;
                 if (lsItemId.NullObjToString().Length > 0)
@@ -697,7 +695,8 @@ namespace Meltator
                 else if (loComputerNode.Checked && loComputerNode.FullPath != null)
                 {
                     lsComputerName = loComputerNode.Text;
-                    SetBindingFromNetworkTree(lsComputerName, ref loServer);
+                    // A computer node's Tag holds its domain; its FullPath is "<domain>\<computer>".
+                    SetBindingFromNetworkTree(lsComputerName, loComputerNode.Tag.NullObjToString(), loComputerNode.FullPath, ref loServer);
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
