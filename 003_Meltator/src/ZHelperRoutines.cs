@@ -733,7 +733,8 @@ namespace Meltator
             {
                 //Check _theValue against illegal characters in a path
                 Regex _rx = new Regex(@"[/*?'""<>|]");
-                bool _containsSpecialChar = _rx.Match(_pathToValidate).Success;
+                // The platform's own directory separator ('/' under Mono on Unix) is no special char.
+                bool _containsSpecialChar = _rx.Match(_pathToValidate.Replace(Path.DirectorySeparatorChar, '\\')).Success;
                 if (System.IO.Path.HasExtension(_pathToValidate))
                 {
                     _errMessage = _err1;
