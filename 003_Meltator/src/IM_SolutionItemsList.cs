@@ -416,7 +416,6 @@ namespace Meltator {
             this.toolStripButton_Properties.Name = "toolStripButton_Properties";
             this.toolStripButton_Properties.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton_Properties.ToolTipText = "Properties";
-            this.toolStripButton_Properties.Visible = false;
             this.toolStripButton_Properties.Click += new System.EventHandler(this.toolStripButton_Properties_Click);
             // 
             // toolStripMenuItem_expand
@@ -441,7 +440,6 @@ namespace Meltator {
             this.toolStripMenuItem_properties.Name = "toolStripMenuItem_properties";
             this.toolStripMenuItem_properties.Size = new System.Drawing.Size(134, 22);
             this.toolStripMenuItem_properties.Text = "Properties";
-            this.toolStripMenuItem_properties.Visible = false;
             this.toolStripMenuItem_properties.Click += new System.EventHandler(this.toolStripMenuItem_properties_Click);
             // 
             // IM_SolutionItemsList

@@ -176,7 +176,45 @@ namespace Meltator {
 		
 		#region Event handlers
 		
+		/// <summary>
+		/// Event: when Properties has been requested for the selected item of SolutionItemsList
+		/// </summary>
+		/// <param name="tagValue">tag of the item's node, its last field the id of a server, a server
+		/// or configuration task, a folder or a file</param>
 		public void IM_SolutionItemsList_OnOnPropertiesViewRequest(object tagValue, Hashtable _data) {
+			string[] _tag = ZHelperRoutines.NullObjToString(tagValue).Split(';');
+			string _id = _tag[_tag.Length - 1];
+			object _item = null;
+			ArrayList _servers = new ArrayList(ConfigStore.WebServers.innerList.Values);
+			_servers.AddRange(ConfigStore.AppServers.innerList.Values);
+			_servers.AddRange(ConfigStore.DBServers.innerList.Values);
+			foreach(Server_Abstract _server in _servers) {
+				Hashtable _tasks = (_server is WebServer) ? ((WebServer)_server).Tasks.innerList
+					: (_server is AppServer) ? ((AppServer)_server).Tasks.innerList : ((DBServer)_server).Tasks.innerList;
+				if(_item == null) {
+					_item = (_server.ServerID == _id) ? _server : _tasks[_id];
+				}
+				if(_item == null && _server.ConfigSettings != null) {
+					_item = _server.ConfigSettings.innerList[_id];
+				}
+				if(_item == null) {
+					_item = (object)_server.FileStructure.Folders.Item(_id) ?? _server.FileStructure.SearchFilebyID(_id);
+				}
+			}
+			// Shown where the workflow views are hosted, and like them not over the dashboard; a task
+			// in its Installation Manager view, as IM_ServerTasksVerification shows it.
+			if(_item == null || (SplitContainer_Main.Panel2.Controls.Count > 0
+				&& SplitContainer_Main.Panel2.Controls[0].Name.ToLower() == "im_installationdashboard")) {
+				return;
+			}
+			if(_item is ServerTask_Abstract) {
+				((ServerTask_Abstract)_item).InstallationManagerView = true;
+			}
+			PropertyGrid _grid = new PropertyGrid();
+			_grid.Dock = DockStyle.Fill;
+			_grid.SelectedObject = _item;
+			SplitContainer_Main.Panel2.Controls.Clear();
+			SplitContainer_Main.Panel2.Controls.Add(_grid);
 		}
 		
 		/// <summary>
