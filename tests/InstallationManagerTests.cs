@@ -387,25 +387,30 @@ namespace Meltator.Tests
 		}
 
 		[Fact]
-		public void TargetMachineBinding_AComputerFromTheNetworkTreeKeepsItsDomainAndPath()
+		public void TargetMachineBinding_BrowseNetworkListsTheDirectorysComputersAndBindsTheCheckedOne()
 		{
+			// The directory is the stand-in of stubs/ldap: domain localhost with computers localhost, PC01, PC02.
 			SamplePackage p = SamplePackage.Build();
 			using (Manager m = new Manager()) {
 				m.Load(p.PackageFile);
 				IM_TargetMachineBinding binding = m.Open<IM_TargetMachineBinding>("toolStripButton_addTargetServer");
-				// The tree as browsing fills it: a domain node, its computers tagged with the domain.
-				Get<Panel>(binding, "panel_NetworkTreeHost").Visible = true;
+				Select(Get<ComboBox>(binding, "cboServerList"), p.App.ServerID);
+				using (new Dialogs(f => f.Text == "Please confirm..." ? DialogResult.Yes : (DialogResult?)null)) {
+					Click(binding, "BCommand_BrowseNetwork");
+				}
 				TreeView network = Get<TreeView>(binding, "tvwNetworkTree");
-				TreeNode domain = network.Nodes.Add("localhost");
-				TreeNode computer = domain.Nodes.Add(Environment.MachineName);
-				computer.Tag = "localhost";
-				computer.Checked = true;
+				TreeNode domain = network.Nodes.Cast<TreeNode>().Single();
+				Assert.Equal("localhost", domain.Text);
+				Assert.Equal(new[] { "localhost", "PC01", "PC02" }, domain.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+
+				domain.Nodes.Cast<TreeNode>().Single(n => n.Text == "PC01").Checked = true;
 				Click(binding, "BCommand_AddComputersFromTree");
 
 				TMachineBindingItem bound = m.Store.TMachineBindingItems.innerList.Values.Cast<TMachineBindingItem>().Single();
-				Assert.Equal(Environment.MachineName, bound.ComputerName);
+				Assert.Equal(p.App.ServerID, bound.ServerId);
+				Assert.Equal("PC01", bound.ComputerName);
 				Assert.Equal("localhost", bound.DomainName);
-				Assert.Equal("localhost" + network.PathSeparator + Environment.MachineName, bound.ComputerFullPath);
+				Assert.Equal("localhost" + network.PathSeparator + "PC01", bound.ComputerFullPath);
 			}
 		}
 
