@@ -191,7 +191,7 @@ namespace Meltator.Tests
 					File.Copy(Path.Combine(package, p.App.ServerID, "#bin", f.ID), held);
 					File.SetLastWriteTimeUtc(held, new DateTime(2000, 1, 1));
 				}
-				IM_InstallationDashboard dashboard = OpenDashboard(main, p, target.Replace('/', '\\'), agent, true);
+				IM_InstallationDashboard dashboard = OpenDashboard(main, p, target, agent, true);
 
 				Get<ToolStripButton>(dashboard, "toolStrip_StartInstallation").PerformClick();
 				Assert.True(Until(() => Rows(dashboard).All(r => r.EndsWith("Installation complete")), 120),

@@ -637,7 +637,8 @@ namespace Meltator
                 
                 
 
-                //Check _theValue against illegal characters in a path
+                //Check _theValue against illegal characters in a path; the platform's own directory
+                //separator ('/' under Mono on Unix) is no special char
                 Regex _rx = new Regex(@"[/*?'""<>|]".Replace(Path.DirectorySeparatorChar.ToString(), ""));
                 bool _containsSpecialChar = _rx.Match(_strInput).Success;
 
@@ -732,9 +733,9 @@ namespace Meltator
             try
             {
                 //Check _theValue against illegal characters in a path
-                Regex _rx = new Regex(@"[/*?'""<>|]");
                 // The platform's own directory separator ('/' under Mono on Unix) is no special char.
-                bool _containsSpecialChar = _rx.Match(_pathToValidate.Replace(Path.DirectorySeparatorChar, '\\')).Success;
+                Regex _rx = new Regex(@"[/*?'""<>|]".Replace(Path.DirectorySeparatorChar.ToString(), ""));
+                bool _containsSpecialChar = _rx.Match(_pathToValidate).Success;
                 if (System.IO.Path.HasExtension(_pathToValidate))
                 {
                     _errMessage = _err1;
