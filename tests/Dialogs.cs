@@ -9,7 +9,7 @@ namespace Meltator.Tests
 	/// Answers the modal dialogs (message boxes, prompts) that the code under test opens on the UI
 	/// thread: a WinForms timer ticks inside the dialog's message loop and closes each modal form
 	/// with the answer that the handler gives for it (null leaves it open). Every dialog it closed
-	/// is recorded with its caption and text.
+	/// is recorded with its caption and the texts of its controls.
 	/// </summary>
 	public sealed class Dialogs : IDisposable
 	{
