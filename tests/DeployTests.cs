@@ -343,15 +343,7 @@ namespace Meltator.Tests
 			string folder = Path.Combine(Path.GetTempPath(), name);
 			string src = Path.Combine(folder, "src");
 			Directory.CreateDirectory(src);
-			SDesigner_ConfigStore store = new SDesigner_ConfigStore();
-			SolutionData.SolutionInfoDataTable info = new SolutionData.SolutionInfoDataTable();
-			SolutionData.SolutionInfoRow row = info.NewSolutionInfoRow();
-			row.SolutionName = name;
-			row.BaseVersion = "1.0";
-			row.SolutionDir = folder;
-			row.SolutionAccessPassword = "";
-			info.Rows.Add(row);
-			store.UpdateSolutionDataTables(info);
+			SDesigner_ConfigStore store = SamplePackage.NewStore(name, "1.0", folder);
 			design(store, src);
 			store.OnBuildProcessNotification += delegate (Hashtable _data) { };
 			Assert.True(store.UpdateSolutionDataTables((SolutionData.SolutionInfoDataTable)null) && store.SaveSolution() && store.PackageSolutionContents());

@@ -35,15 +35,7 @@ namespace Meltator.Tests
 		/// <summary>A new solution saved as the controller saves one from the new-solution step.</summary>
 		SDesigner_ConfigStore NewStore(string name = "Shop")
 		{
-			SolutionData.SolutionInfoDataTable info = new SolutionData.SolutionInfoDataTable();
-			SolutionData.SolutionInfoRow row = info.NewSolutionInfoRow();
-			row.SolutionName = name;
-			row.BaseVersion = "1.2";
-			row.SolutionDir = dir;
-			row.SolutionAccessPassword = "";
-			info.Rows.Add(row);
-			SDesigner_ConfigStore store = new SDesigner_ConfigStore();
-			Assert.True(store.UpdateSolutionDataTables(info));
+			SDesigner_ConfigStore store = SamplePackage.NewStore(name, "1.2", dir);
 			Assert.True(store.SaveSolution());
 			return store;
 		}

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Meltator.Tests
@@ -18,6 +20,14 @@ namespace Meltator.Tests
 
 		public Dialogs(Func<Form, DialogResult?> answer)
 		{
+			// Mono's file dialog opens in the last folder it used (kept in ~/.mono/mwf_config); when that
+			// folder is gone (a test's temp folder) it falls back to Desktop://, and with no ~/Desktop it
+			// spins. Every dialog a test answers starts in a small folder of its own instead.
+			Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+			if (config != null) {
+				config.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+					.Invoke(null, new object[] { "FileDialog", "LastFolder", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "meltator-dialogs")).FullName });
+			}
 			timer.Interval = 100;
 			timer.Tick += delegate {
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) {

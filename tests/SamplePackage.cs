@@ -25,6 +25,21 @@ namespace Meltator.Tests
 		public AppServer App;
 		public DBServer Db;
 
+		/// <summary>A new solution's store, as the Designer's new-solution step gives it its details.</summary>
+		public static SDesigner_ConfigStore NewStore(string name, string version, string folder)
+		{
+			SolutionData.SolutionInfoDataTable info = new SolutionData.SolutionInfoDataTable();
+			SolutionData.SolutionInfoRow row = info.NewSolutionInfoRow();
+			row.SolutionName = name;
+			row.BaseVersion = version;
+			row.SolutionDir = folder;
+			row.SolutionAccessPassword = "";
+			info.Rows.Add(row);
+			SDesigner_ConfigStore store = new SDesigner_ConfigStore();
+			store.UpdateSolutionDataTables(info);
+			return store;
+		}
+
 		public static SamplePackage Build()
 		{
 			SamplePackage p = new SamplePackage();
@@ -38,15 +53,7 @@ namespace Meltator.Tests
 			File.WriteAllText(Path.Combine(src, "setup.vbs"), "WScript.Echo \"setup ran\"\r\nWScript.Quit 0\r\n");
 			File.WriteAllText(Path.Combine(src, "create.sql"), "CREATE TABLE " + p.Table + " (id int)\r\nGO\r\nINSERT INTO " + p.Table + " VALUES (1)\r\n");
 
-			SDesigner_ConfigStore store = p.Store = new SDesigner_ConfigStore();
-			SolutionData.SolutionInfoDataTable info = new SolutionData.SolutionInfoDataTable();
-			SolutionData.SolutionInfoRow row = info.NewSolutionInfoRow();
-			row.SolutionName = name;
-			row.BaseVersion = "1.0";
-			row.SolutionDir = p.Folder;
-			row.SolutionAccessPassword = "";
-			info.Rows.Add(row);
-			store.UpdateSolutionDataTables(info);
+			SDesigner_ConfigStore store = p.Store = NewStore(name, "1.0", p.Folder);
 
 			AppServer app = p.App = store.AppServers.Add();
 			app.ServerName = "App Server 1";
