@@ -1204,7 +1204,7 @@ namespace Meltator
 			catch(Exception ex)
 			{
 				CopySolutionFiles_HandleException(ex, false);
-				// the copy stops with its GAC error, not reported over by the steps after it
+				// the copy stops here: the GAC error is raised, then CopySolutionFiles reports "Copy to Global Assembly Cache failed" for the server
 				throw;
 			}
 			finally

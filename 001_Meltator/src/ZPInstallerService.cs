@@ -4,6 +4,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.ComponentModel;
+using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Common;
 using Microsoft.Win32;
 
 namespace Meltator

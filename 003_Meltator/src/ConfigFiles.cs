@@ -6,8 +6,11 @@ using System.Xml.XPath;
 using System.IO.Compression;
 using System.Configuration;
 using System.ComponentModel;
+using Microsoft.SqlServer.Management.Smo;
 using NetHelper;
 using System.Windows.Forms;
+using System.Management.Automation;
+using System.Management.Automation.Runspaces;
 using System.DirectoryServices;
 
 namespace Meltator

@@ -1,9 +1,12 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
+using System.Management.Automation;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.DirectoryServices;
+using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Common;
 
 namespace Meltator
 {

@@ -5,6 +5,9 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Management.Automation;
+using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Common;
 
 using System.Runtime;
 namespace Meltator

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.DirectoryServices;
 using System.Drawing;
 using System.Security.Principal;
+using System.Management.Automation.Runspaces;
 using NetHelper;
 
 namespace Meltator {

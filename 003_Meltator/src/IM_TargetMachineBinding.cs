@@ -7,6 +7,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Management.Automation.Runspaces;
 using System.Security.Principal;
 using System.Text;
 using System.Timers;

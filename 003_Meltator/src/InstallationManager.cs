@@ -4,6 +4,8 @@ using System.DirectoryServices;
 using System.Net.Sockets;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Microsoft.SqlServer.Management.Smo;
+using System.Management.Automation.Runspaces;
 
 
 namespace Meltator

@@ -6,9 +6,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using Microsoft.SqlServer.Management.Common;
+using Microsoft.SqlServer.Management.Smo;
 using System.Security.Principal;
 using System.DirectoryServices;
 using System.Diagnostics;
+using System.Management.Automation; 
 
 using ZCustomFunctions;
 

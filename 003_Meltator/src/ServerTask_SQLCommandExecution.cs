@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Microsoft.Win32;
+using Microsoft.SqlServer.Management.Common;
 using System.ComponentModel;
 using System.Collections;
 using System.Windows.Forms;
