@@ -194,6 +194,8 @@ namespace Meltator.Tests
 				IM_InstallationDashboard dashboard = OpenDashboard(main, p, target, agent, true);
 
 				Get<ToolStripButton>(dashboard, "toolStrip_StartInstallation").PerformClick();
+				// the run is on the UI thread: each target's availability is known when the click returns
+				Assert.All(Get<ListView>(dashboard, "lvwInstallationItems").Items.Cast<ListViewItem>(), i => Assert.Equal("Yes", i.SubItems[3].Text));
 				Assert.True(Until(() => Rows(dashboard).All(r => r.EndsWith("Installation complete")), 120),
 					string.Join(", ", Rows(dashboard)) + " / " + Errors(dashboard) + " / " + agent.Trace);
 

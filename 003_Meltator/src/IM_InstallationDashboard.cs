@@ -1701,15 +1701,10 @@ namespace Meltator
                     // Once a run starts the headers are non-clickable, so ColumnClick cannot
                     // reorder rows.
                     lvwInstallationItems.HeaderStyle = ColumnHeaderStyle.Nonclickable;
-                    // With a debugger attached, or when started by the scheduler (sender null),
-                    // the run is synchronous on the calling thread. Otherwise it runs on a new
-                    // thread.
-                    if (System.Diagnostics.Debugger.IsAttached || sender == null) { this.StartInstallation(); }
-                    else 
-                    {
-                        System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(StartInstallation));
-                        t.Start();
-                    }
+                    // The run is synchronous on the calling (UI) thread, as it always was with a debugger
+                    // attached or when the scheduler starts it: it sets the window's controls, which Mono's
+                    // Windows Forms does not allow from another thread.
+                    this.StartInstallation();
                 }
                 else 
                 {
