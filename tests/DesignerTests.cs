@@ -537,6 +537,7 @@ namespace Meltator.Tests
 				Drop(folders, Path.Combine(Dir, "site"));
 				folders.SelectedNode = Node(folders, "$New Folder$");
 				folders.ContextMenuStrip.Items["MenuItem_RemoveFolder"].PerformClick();
+				Assert.DoesNotContain("$New Folder$", folders.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 			});
 
 			ZPFileStructure back = SavedFiles();

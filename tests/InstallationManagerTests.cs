@@ -398,6 +398,8 @@ namespace Meltator.Tests
 				using (new Dialogs(f => f.Text == "Please confirm..." ? DialogResult.Yes : (DialogResult?)null)) {
 					Click(binding, "BCommand_BrowseNetwork");
 				}
+				Control panel = Get<Control>(binding, "panel_NetworkTreeHost");
+				Assert.Equal(0, panel.Parent.Controls.GetChildIndex(panel));	// above the bindings list and Set Binding
 				TreeView network = Get<TreeView>(binding, "tvwNetworkTree");
 				TreeNode domain = network.Nodes.Cast<TreeNode>().Single();
 				Assert.Equal("localhost", domain.Text);

@@ -1360,7 +1360,7 @@ namespace Meltator
 				}
 
 
-				this.FolderList.Nodes.Remove(this.FolderList.SelectedNode);
+				this.FolderList.SelectedNode.Remove();
 				this.FolderList.SelectedNode = nodeToBeSelected;
 				this.FolderList.SelectedNode.EnsureVisible();
 			}
