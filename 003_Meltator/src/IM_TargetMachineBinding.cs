@@ -225,7 +225,9 @@ namespace Meltator
                 // asks and scans from scratch.
                 if (this.tvwNetworkTree.Nodes.Count > 0)
                 {
-                    this.panel_NetworkTreeHost.Visible = true; this.panel_NetworkTreeHost.BringToFront();
+                    this.panel_NetworkTreeHost.Visible = true;
+                    // shown above the bindings list: under Mono a control made visible stays below later-added siblings
+                    this.panel_NetworkTreeHost.BringToFront();
                 }
                 else
                 {
@@ -236,7 +238,8 @@ namespace Meltator
 
                     if (liRes == DialogResult.No) { return; }
                     //enable control panel
-                    this.panel_NetworkTreeHost.Visible = true; this.panel_NetworkTreeHost.BringToFront();
+                    this.panel_NetworkTreeHost.Visible = true;
+                    this.panel_NetworkTreeHost.BringToFront();
 
                     //save current status
                     liCurrentBuildState = this.tvwNetworkTree.Tag;
