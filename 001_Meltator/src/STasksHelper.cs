@@ -408,11 +408,11 @@ namespace Meltator
 					OnCompleteAllTasks(this.CurrentStatus);
 				}
 
-				// Invoked without a null check; with no subscriber this throws after
-				// OnCompleteAllTasks has already fired, and the catch then reports an error and
-				// returns false despite all steps having succeeded.
-				ForControlShiftToNextCommand.Invoke(this.SolutionFileName, this.MachineBindingItemId, this.CanRaiseEvents, this.LoggingEnabled,
-					this.BackupFolderFullPath, loServer.ServerType);
+				// Invoked only when a handler is subscribed; with no subscriber there is no next
+				// step to start and the run still counts as successful.
+				if(ForControlShiftToNextCommand != null)
+					ForControlShiftToNextCommand.Invoke(this.SolutionFileName, this.MachineBindingItemId, this.CanRaiseEvents, this.LoggingEnabled,
+						this.BackupFolderFullPath, loServer.ServerType);
 
 				return true;
 			}
