@@ -333,8 +333,9 @@ namespace Meltator
                 myProcess.Start();
 
                 // Read any error messages that were generated
-                String errorMessage = myProcess.StandardError.ReadToEnd();
+                var errorReadTask = myProcess.StandardError.ReadToEndAsync();
                 String outputMessage = myProcess.StandardOutput.ReadToEnd();
+                String errorMessage = errorReadTask.Result;
 
                 if (!string.IsNullOrEmpty(errorMessage) && errorMessage.Trim().Length > 0)
                 {
