@@ -170,7 +170,7 @@ namespace Meltator
             foreach (string ltKey in Folders.innerList.Keys)
             {
                 lcZPFolder = (ZPFolder)Folders.innerList[ltKey];
-                if (lcZPFolder.ParentId == _parentFolderID)
+                if (lcZPFolder.ParentId == _parentFolderID && !lcZPFolder.IsSystemFolder)
                 {
                     //remove any file from custom instances
                     CustomActionInstances.RemoveFilesMapping(lcZPFolder.GetAllFilesID());
@@ -321,6 +321,7 @@ namespace Meltator
                 {
                     ltErrorDescription = @"The '" + lcZPFolder.Name + "' folder created under '" + _serverName + "' server is a fixed path folder but the installation directory has not been specified. Full installation path must be provided for this folder and same path would be used during installation.";
                     _exception.Add(new CompilationException(ltErrorDescription, _contentGroup, false));
+                    lbResult = false;
                 }
                 lcZPFolder  = null;
             }//end loop

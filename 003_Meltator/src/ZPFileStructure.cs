@@ -173,9 +173,9 @@ namespace Meltator
             {
                 loFolder = (ZPFolder)Folders.innerList[ItemKey];
                 
-                // File mappings are dropped for every direct child, system folders included, even
-                // though system folders themselves are kept.
-                if (loFolder.ParentId == _parentFolderID)
+                // File mappings are dropped for every direct child that is removed; a system folder
+                // is kept, and so are its files' mappings.
+                if (loFolder.ParentId == _parentFolderID && !loFolder.IsSystemFolder)
                     CustomActionInstances.RemoveFilesMapping(loFolder.GetAllFilesID());
                 
                 // A system folder is neither removed nor descended into, so its own subfolders
@@ -303,8 +303,8 @@ namespace Meltator
 
         }
         /// <summary>
-        /// Adds a non-fatal CompilationException for each fixed-path, non-system folder whose path
-        /// is empty or whitespace.
+        /// Adds an error (not a warning) CompilationException for each fixed-path, non-system folder
+        /// whose path is empty or whitespace, and then returns false.
         /// </summary>
         [Description("Check all folders in the collection for all verification checks that must be passed for validating package for deployment purpose.")]
         public bool ValidateFoldersForCompilation(ref ArrayList _exception, string _contentGroup, string _serverName)
@@ -320,6 +320,7 @@ namespace Meltator
                 {
                     lerrText = "The '" + oFolder.Name + "' folder created under '" + _serverName + "' server is a fixed path folder but the installation directory has not been specified. Full installation path must be provided for this folder and same path would be used during installation.";
                     _exception.Add(new CompilationException(lerrText, _contentGroup, false));
+                    OverAllStatus = false;
                 }
                 oFolder = null;
             }            
