@@ -32,7 +32,7 @@ namespace Meltator
         #region Public Method to load settings from xml file
         /// <summary>
         /// Path resolution order is the argument, then the CustomActionTemplatePath app setting,
-        /// then a file prompt shown only when _interactiveMode is false. Definitions are appended
+        /// then a file prompt shown only when _interactiveMode is true. Definitions are appended
         /// to this collection without clearing it first, so a second load duplicates them. It
         /// returns null for an unresolved or missing path, but after other errors it still returns
         /// the dataset, with _exceptionMessage set, and may have added only some definitions.
@@ -53,8 +53,8 @@ namespace Meltator
                     _templateConfigFilePath = ConfigurationManager.AppSettings["CustomActionTemplatePath"];
                     _templateConfigFilePath = ZHelperRoutines.NullObjToString(_templateConfigFilePath);
 
-                    //if file name not found in configuration file and app is not in interactive mode then rely on user to supply the file
-                    if ((_templateConfigFilePath.Trim().Length == 0) && (_interactiveMode == false))
+                    //if file name not found in configuration file and app is in interactive mode then rely on user to supply the file
+                    if ((_templateConfigFilePath.Trim().Length == 0) && (_interactiveMode == true))
                     {
                         _templateConfigFilePath = ZHelperRoutines.AskUserForFilePath("xml files (*.xml)|*.xml");
                     }
