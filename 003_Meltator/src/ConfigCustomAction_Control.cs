@@ -73,6 +73,7 @@ namespace Meltator
         //************************************
         public ConfigCustomAction(ZPFileStructure _fileStructure)
         {
+            InitializeComponent();
             FileStructure = _fileStructure;
         }
 
