@@ -75,6 +75,7 @@ namespace Meltator
 
         private void Initialize_FillServerList()
         {
+            this.cboServerList.DataSource = null;
             this.cboServerList.Items.Clear();
             // Without a store the server list stays empty, and no file or task list is loaded.
             if (this.ConfigStore == null) { return; }

@@ -104,6 +104,7 @@ namespace Meltator
 
         private void Initialize_FillServerList()
         {
+            cboServerList.DataSource = null;
             cboServerList.Items.Clear();
             if (this.ConfigStore == null)
             {

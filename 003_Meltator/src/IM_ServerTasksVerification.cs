@@ -88,6 +88,7 @@ namespace Meltator
 
         private void Initialize_FillServerList()
         {
+            cboServerList.DataSource = null;
             cboServerList.Items.Clear();
 
             if (ConfigStore == null) { return; }

@@ -135,6 +135,7 @@ namespace Meltator
         #region general server binding methods
         private void Initialize_FillServerList()
         {
+            cboServerList.DataSource = null;
             cboServerList.Items.Clear();
             if (ConfigStore == null) { return; }
             ArrayList loSortedServerList = ConfigStore.ServersList;
