@@ -102,7 +102,7 @@ namespace Meltator
             cboServerList.DisplayMember = "Value";
             // Selecting the first server raises SelectedIndexChanged, which fills the task list
             // through RefreshTasksList.
-            cboServerList.SelectedIndex = 0;            
+            if (cboServerList.Items.Count > 0) { cboServerList.SelectedIndex = 0; }
         }
 
         /// <summary>
@@ -204,8 +204,9 @@ namespace Meltator
                     // as belonging to this web server.
                     this.chkRestartIISAfter.Tag = loWebServer.ServerID;
                     this.chkRestartIISBefore.Tag = loWebServer.ServerID;
+                    bool lbRestartBefore = loWebServer.RestartIISBeforeDeployment;
                     this.chkRestartIISAfter.Checked = loWebServer.RestartIISAfterDeployment;
-                    this.chkRestartIISBefore.Checked = loWebServer.RestartIISBeforeDeployment;
+                    this.chkRestartIISBefore.Checked = lbRestartBefore;
                     this.chkRestartIISAfter.ForeColor = Color.Black;
                     this.chkRestartIISBefore.ForeColor = Color.Black;
                     this.chkRestartIISAfter.TabStop = true;
