@@ -421,10 +421,11 @@ namespace Meltator {
 					// A constructor failure therefore leaves nothing loaded, and the catch below
 					// logs it.
 					InstallationManager = new InstallationManager(_sfp);
-					// A solution that is not compiled is discarded and the method returns before
-					// RefreshUIState.
+					// A solution that is not compiled (the store has said so) is discarded, the UI
+					// state is refreshed and the method returns.
 					if(!InstallationManager.ConfigStore.NFData.IsSolutionCompiled) {
 						InstallationManager = null;
+						RefreshUIState();
 						return;
 					}
 					if(InstallationManager != null) {
@@ -456,6 +457,7 @@ namespace Meltator {
 			catch(Exception ex) {
 				ZHelperRoutines.LogError(this.Name + ".LoadSolution", ex);
 				InstallationManager = null;
+				RefreshUIState();
 			}
 		}
 		
