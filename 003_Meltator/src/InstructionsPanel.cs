@@ -126,8 +126,8 @@ namespace Meltator
         {
             // The strip is hidden only when all three links are hidden, and the label then moves
             // up into its space.
-            toolStripNavigationLinks.Visible = toolStrip_Next.Visible |
-               toolStrip_MiddleButton.Visible | toolStrip_Back.Visible;
+            toolStripNavigationLinks.Visible = toolStrip_Next.Available |
+               toolStrip_MiddleButton.Available | toolStrip_Back.Available;
             ResizeControls();
         }
 
