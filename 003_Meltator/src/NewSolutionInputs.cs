@@ -127,7 +127,7 @@ namespace Meltator
                     return true;
                 
                 //Validate file existence...
-                fPath = Path.Combine(txtDirectory.Text, txtAppName.Text+ ".xml");
+                fPath = Path.Combine(txtDirectory.Text.Trim(), txtAppName.Text.Trim() + ".xml");
                 if (File.Exists(fPath))
                 {
                     msg = "A file already exists at location '" + fPath + "'. Do you want to overwrite existing file?";
