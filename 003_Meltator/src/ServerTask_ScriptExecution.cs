@@ -189,7 +189,7 @@ namespace Meltator
                 // is ignored, and the engine stays unchanged.
                 if (value.Trim().ToLower() == WindowsScriptTypes.WindowsScriptTypes_PS.ToLower())
                 {
-                    ltScriptingEngine = value;
+                    ltScriptingEngine = WindowsScriptTypes.WindowsScriptTypes_PS;
 
                     if (!this.ScriptFilePath.Trim().ToLower().EndsWith(".ps1"))
                     {
