@@ -132,16 +132,16 @@ namespace Meltator
                         itemsList.Add(row.ItemIndex, row.ItemValue);
 
                     
-                    row.Delete();
-                    // After ReadXml the rows are still in the Added state, so Delete removes them
-                    // from Rows outright and the next row moves down into this index. Stepping
-                    // back makes sure that row is not skipped.
+                    upref.LastAccessedItems.Rows.Remove(row);
+                    // Remove takes the row out of Rows outright, whatever its state, and the next
+                    // row moves down into this index. Stepping back makes sure that row is not
+                    // skipped.
                     ri--;
                 }
 
                 
 
-                // This commits the removals, so the table holds only the rows this method adds
+                // This commits any pending changes, so the table holds only the rows this method adds
                 // back and rows of other item types.
                 upref.LastAccessedItems.AcceptChanges();
 
