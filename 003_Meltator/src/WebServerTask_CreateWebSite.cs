@@ -513,8 +513,8 @@ namespace Meltator
                     // shares the same ServerComment.
                     newWebSiteID = ZHelperRoutines.GetNextAvailableSiteID(ZHelperRoutines.ZP_IIS_LOCALHOST);
                     // The binding format is IP:port:host header. Empty IP and host parts bind all
-                    // addresses, so TCPPort 8080 gives ":8080:".
-                    object[] bindings = { ":" + TCPPort + ":" };
+                    // addresses, so TCPPort 8080 with no IP address gives ":8080:".
+                    object[] bindings = { IPAddress + ":" + TCPPort + ":" };
                     object[] args = { Description, bindings, LocalPath.Trim() };
                     deMBW3Svc.Invoke("CreateNewSite", args);
                     deMBW3Svc.CommitChanges();
@@ -697,10 +697,10 @@ namespace Meltator
                 if (!IgnoreIndividualSettings)
                 {
                     // Bindings are replaced only for a positive port. The whole list becomes a
-                    // single ":port:" entry, so any other bindings on the site are dropped.
+                    // single "IP:port:" entry, so any other bindings on the site are dropped.
                     if (TCPPort > 0)
                     {
-                        string tsValue = ":" + TCPPort.ToString().Trim() + ":";
+                        string tsValue = IPAddress + ":" + TCPPort.ToString().Trim() + ":";
                         ZHelperRoutines.DirectoryEntry_SetProperty(_siteToUpdate, "ServerBindings", tsValue, true);
                     }
 
@@ -714,9 +714,10 @@ namespace Meltator
                     else if (ApplicationProtection.Trim().ToLower() == "high")
                         tsAppProtection = "1";
                     
-                    // The home directory path is overwritten with the trimmed LocalPath, even when
+                    // The home directory path is overwritten with the trimmed LocalPath, unless
                     // it is empty.
-                    ZHelperRoutines.DirectoryEntry_SetProperty(deVirtualDir, "Path", LocalPath.Trim(), true);
+                    if (LocalPath.Trim().Length > 0)
+                        ZHelperRoutines.DirectoryEntry_SetProperty(deVirtualDir, "Path", LocalPath.Trim(), true);
                     ZHelperRoutines.DirectoryEntry_SetProperty(deVirtualDir, "AuthAnonymous", AnonymousAccess, true);
                     ZHelperRoutines.DirectoryEntry_SetProperty(deVirtualDir, "AuthNTLM", IntegratedWindowsAuthentication, true);
                     ZHelperRoutines.DirectoryEntry_SetProperty(deVirtualDir, "AccessSource", ScriptSourceAccess, true);
