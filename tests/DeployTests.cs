@@ -378,7 +378,7 @@ namespace Meltator.Tests
 			using (Process p = Process.Start(stat)) return p.StandardOutput.ReadToEnd().Substring(0, 4);
 		}
 
-		/// <summary>Copy (18): each instruction with backup, a custom action on the copied file, a PowerShell task; then the two pre-conditions refuse verify.</summary>
+		/// <summary>Copy (18): each instruction with backup, a custom action on the copied file, a PowerShell task, a VBScript task that writes more than a pipe holds; then the two pre-conditions refuse verify.</summary>
 		[Fact]
 		public void Agent_AppliesEachDeploymentInstruction()
 		{
@@ -399,6 +399,7 @@ namespace Meltator.Tests
 				chmod.LinkedFilesID.Add(AddFile(site, src, "run.sh", FileDeploymentAction.Action_CopyIfNotExists).ID);
 				app.FileStructure.CustomActionInstances.Add(chmod);
 				AddScript(app, src, "setup.ps1", "Write-Output \"ps ran\"\n");
+				AddScript(app, src, "long.vbs", string.Concat(Enumerable.Repeat("WScript.Echo \"" + new string('x', 100) + "\"\r\n", 1000)) + "WScript.Echo \"vbs ran\"\r\n");
 			});
 			IMConfigStore store = Loaded(packageFile);
 			AppServer server = store.AppServers.innerList.Values.Cast<AppServer>().Single();
@@ -417,6 +418,7 @@ namespace Meltator.Tests
 				Assert.Equal("mine", File.ReadAllText(Path.Combine(backup, "old.txt")));
 				Assert.Equal("-rwx", Mode(Path.Combine(target, "run.sh")));
 				Assert.Contains("ps ran", agent.Trace);
+				Assert.Contains("vbs ran", agent.Trace);
 
 				ZPFolder site = (ZPFolder)server.FileStructure.Folders.innerList["#site"];
 				ZPFile added = site.Files.innerList.Values.Cast<ZPFile>().First(f => f.Name == "added.txt");

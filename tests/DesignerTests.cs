@@ -341,6 +341,13 @@ namespace Meltator.Tests
 			Assert.Equal(ActionRequestType.takeNewWebServerDetails, Wizard.RightLink.Tag);
 			Assert.Equal(ActionRequestType.addAppServer, Wizard.MiddleLink.Tag);
 			Assert.True(Item(Main, "saveToolStripMenuItem1").Enabled);
+
+			// The name with a trailing space is the same file: overwriting it is asked first (Cancel keeps it).
+			Start();
+			Answer = f => DialogResult.Cancel;
+			NewSolution("Shop ");
+			Assert.Contains(Seen, s => s.StartsWith("Please Confirm..."));
+			Assert.Equal("2.1", Read(SolutionFile("Shop")).SolutionVersion);
 		}
 
 		[Fact]

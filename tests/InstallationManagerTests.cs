@@ -572,6 +572,12 @@ namespace Meltator.Tests
 				after.Checked = true;
 				Assert.False(after.Checked);
 
+				// A web server with both flags set keeps both when it is shown.
+				m.Store.WebServers.Item(web).RestartIISAfterDeployment = true;
+				Select(Get<ComboBox>(verification, "cboServerList"), web);
+				Assert.True(Get<CheckBox>(verification, "chkRestartIISBefore").Checked);
+				Assert.True(m.Store.WebServers.Item(web).RestartIISBeforeDeployment);
+
 				Click(m.Main, "ToolStripMenuItem_SaveSolution");
 			}
 			IMConfigStore saved = new IMConfigStore(p.PackageFile);
@@ -639,12 +645,15 @@ namespace Meltator.Tests
 			File.Delete(Path.Combine(p.Folder, "src", "readme.txt"));
 			Assert.True(p.Store.UpdateSolutionDataTables((SolutionData.SolutionInfoDataTable)null) && p.Store.SaveSolution());
 			using (Manager m = new Manager()) {
+				// loaded after a package: the window no longer offers to save that one
+				m.Load(p.PackageFile);
 				using (Dialogs dialogs = new Dialogs(f => f.Text == "Compilation error..." ? DialogResult.OK : Type(f, p.SolutionFile))) {
 					Click(m.Main, "ToolStripMenuItem_LoadSolution");
 					Assert.Contains(dialogs.Seen, s => s.StartsWith("Compilation error..."));
 				}
 				Assert.Null(m.Main.InstallationManager);
 				Assert.False(Get<SplitContainer>(m.Main, "SplitContainer_Main").Visible);
+				Assert.False(Get<ToolStripItem>(m.Main, "ToolStripMenuItem_SaveSolution").Enabled);
 			}
 		}
 
