@@ -117,7 +117,7 @@ namespace Meltator
 				}
 
 				CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-					(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+					SocketHelper.SocketTalkRequestType.FailureMessage,
 					MachineBindingItemId, _exception.Message);
 
 				// OnError is invoked without a null check and without testing CanRaiseEvents; with
@@ -238,7 +238,7 @@ namespace Meltator
 				if(!File.Exists(ls_SolutionFileFullPath))
 				{
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, "Solution file not available '" + ls_SolutionFileFullPath + "'");
 
 					OnError(this.CurrentStatus);
@@ -251,7 +251,7 @@ namespace Meltator
 				if(!loConfigStore.LoadSolution(ls_SolutionFileFullPath))
 				{
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, "Can not load solution file '" + ls_SolutionFileFullPath + "'");
 
 					OnError(this.CurrentStatus);
@@ -265,7 +265,7 @@ namespace Meltator
 				if(loServer == null) //server should be available
 				{
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, "Error: Failed to verify server binding with the machine. To fix this problem, clear current server bindings and rebind.");
 
 					OnError(this.CurrentStatus);
@@ -293,7 +293,7 @@ namespace Meltator
 					out loException))
 				{
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, "Error: Execution of Custom Actions failed");
 
 					OnError(this.CurrentStatus);
@@ -342,7 +342,7 @@ namespace Meltator
 					}
 
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, ls_errMsg);
 
 					OnError(this.CurrentStatus);
@@ -375,7 +375,7 @@ namespace Meltator
 					out loException))
 				{
 					CurrentStatus.ProgressNotificationMsg = BuildCommandMsg(
-						(NetHelper.SocketHelper.SocketTalkRequestType)SocketHelper.SocketTalkRequestType.FailureMessage,
+						SocketHelper.SocketTalkRequestType.FailureMessage,
 						MachineBindingItemId, "Error: Execution of Custom Actions failed");
 
 					OnError(this.CurrentStatus);

@@ -594,7 +594,7 @@ namespace NetHelper
 				_sockCount = ClientSockets.Count;
 				for (int i = 0; i < _sockCount; i++) {
 				
-					_clientToClose = (Socket)ClientSockets.Item(i);
+					_clientToClose = ClientSockets.Item(i);
 
 					if (_clientToClose != null && _clientToClose.Connected) {
 						_clientToClose.Shutdown(SocketShutdown.Both);
@@ -813,7 +813,7 @@ namespace NetHelper
 			// get index of the socket used in reverse going order
 			_socketArrayIndex = ClientSockets.Count;
 			_connectedClient 
-				= (Socket)ClientSockets.Item(_socketArrayIndex - 1);
+				= ClientSockets.Item(_socketArrayIndex - 1);
 
 
 
@@ -1520,7 +1520,7 @@ namespace NetHelper
 				}
 
 				_connectedClient 
-					= (Socket)ClientSockets.Item(ClientSockets.Count - 1);
+					= ClientSockets.Item(ClientSockets.Count - 1);
 
 				if (_connectedClient == null || !_connectedClient.Connected) return false;
 
@@ -2069,7 +2069,7 @@ namespace NetHelper
 			{
 				IPHostEntry _iPHostEntry = Dns.Resolve(RemoteMachineName);
 				IPAddress[] _IPAddressArray = _iPHostEntry.AddressList;
-				RemoteMachineEndPointIP = (IPAddress)_IPAddressArray[0];
+				RemoteMachineEndPointIP = _IPAddressArray[0];
 
 				return true;
 

@@ -246,7 +246,7 @@ namespace Meltator
 				// null. Any exception also gives null.
 				if ((TMachineBindingItem)loList[_itemID.NullObjToString()] != null)
 				{
-					retVal = (TMachineBindingItem)loList[_itemID] as TMachineBindingItem;
+					retVal = (TMachineBindingItem)loList[_itemID];
 				}
 				return retVal;
 			}

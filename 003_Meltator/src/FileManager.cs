@@ -2013,12 +2013,12 @@ namespace Meltator
 
 			RefreshFileListView();
 
-			bIsGACFolder = (bool)(ZHelperRoutines.NullObjToString(e.Node.Tag) == "$GAC$");
+			bIsGACFolder = ZHelperRoutines.NullObjToString(e.Node.Tag) == "$GAC$";
 
 			// A node counts as a fixed folder only because its ForeColor is lc_FixedFolderColor.
 			// The GAC node shares that color, hence the extra tag test. Recoloring fixed nodes
 			// elsewhere would change what gets enabled here.
-			if ((bool)(e.Node.ForeColor == lc_FixedFolderColor) && bIsGACFolder == false)
+			if (e.Node.ForeColor == lc_FixedFolderColor && bIsGACFolder == false)
 			{
 				bIsFixedFolder = true;
 			}

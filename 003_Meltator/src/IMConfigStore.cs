@@ -548,17 +548,17 @@ namespace Meltator {
 
                 _serverId = _TMItem.ServerId;
 
-                _result = (Server_Abstract)this.WebServers.Item(_serverId);
+                _result = this.WebServers.Item(_serverId);
                 if (_result != null) {
                     return _result;
                 }
 
-                _result = (Server_Abstract)this.AppServers.Item(_serverId);
+                _result = this.AppServers.Item(_serverId);
                 if (_result != null) {
                     return _result;
                 }
 
-                _result = (Server_Abstract)this.DBServers.Item(_serverId);
+                _result = this.DBServers.Item(_serverId);
                 if (_result != null) {
                     return _result;
                 }

@@ -113,11 +113,11 @@ namespace Meltator
             // the web server. An unknown ID gives null.
             if (this.ConfigStore.WebServers.Item(lszServerId) != null)
             {
-                oServer = (Server_Abstract) this.ConfigStore.WebServers.Item(lszServerId);
+                oServer = this.ConfigStore.WebServers.Item(lszServerId);
             }
             else if (this.ConfigStore.AppServers.Item(lszServerId) != null)
             {
-                oServer = (Server_Abstract)this.ConfigStore.AppServers.Item(lszServerId);
+                oServer = this.ConfigStore.AppServers.Item(lszServerId);
             }
 
             return oServer;

@@ -1532,15 +1532,15 @@ namespace Meltator
             Server_Abstract oServer = null;
             if (ConfigStore.WebServers.Item(_serverId) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.WebServers.Item(_serverId);
+                oServer = ConfigStore.WebServers.Item(_serverId);
             }
             else if (ConfigStore.AppServers.Item(_serverId) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.AppServers.Item(_serverId);
+                oServer = ConfigStore.AppServers.Item(_serverId);
             }
             else if (ConfigStore.DBServers.Item(_serverId) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.DBServers.Item(_serverId);
+                oServer = ConfigStore.DBServers.Item(_serverId);
             }
             return oServer;
         }

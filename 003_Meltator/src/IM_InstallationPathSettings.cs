@@ -293,11 +293,11 @@ namespace Meltator
 
             if (ConfigStore.WebServers.Item(sKey) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.WebServers.Item(sKey);
+                oServer = ConfigStore.WebServers.Item(sKey);
             }
             else if (ConfigStore.AppServers.Item(sKey) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.AppServers.Item(sKey);
+                oServer = ConfigStore.AppServers.Item(sKey);
             }
 
             if (oServer == null || tvFolders.SelectedNode == null)
@@ -580,11 +580,11 @@ namespace Meltator
             // web server.
             if (ConfigStore.WebServers.Item(sKey) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.WebServers.Item(sKey);
+                oServer = ConfigStore.WebServers.Item(sKey);
             }
             else if (ConfigStore.AppServers.Item(sKey) != null)
             {
-                oServer = (Server_Abstract)ConfigStore.AppServers.Item(sKey);
+                oServer = ConfigStore.AppServers.Item(sKey);
             }
             
             return oServer;
