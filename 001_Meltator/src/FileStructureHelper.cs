@@ -507,10 +507,10 @@ namespace Meltator
 					_de_OnProgress_CopySolutionFiles (CurrentStatus);
 
 				otherValues = new System.Collections.Hashtable();
-				otherValues.Add(0, this.LoggingEnabled);
-				otherValues.Add(1, this.CanRaiseEvents);
-				otherValues.Add(3, BackupFolderFullPath);
-				otherValues.Add(4, _tempFilesStoragePath);
+				otherValues.Add(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled, this.LoggingEnabled);
+				otherValues.Add(GlobalTypes.ZP_TaskExecutionDataElement_CanRaiseEvents, this.CanRaiseEvents);
+				otherValues.Add(GlobalTypes.ZP_TaskExecutionDataElement_BackupFolderPath, BackupFolderFullPath);
+				otherValues.Add(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath, _tempFilesStoragePath);
 				if (server.ServerType != ServerType.DBServer)
 				{
 					if (server.FileStructure.CustomActionInstances.ExecuteActions("Before Build Files Deployed", otherValues, server.FileStructure, out ex) == false)

@@ -281,10 +281,10 @@ namespace Meltator
 				// Keys are numeric slots read by the receivers, matching the key list documented
 				// on WebServer.ExecuteServerTasks; keys 2 and 5 are not supplied here.
 				loDataCustomActions = new Hashtable();
-				loDataCustomActions.Add(0, LoggingEnabled);
-				loDataCustomActions.Add(1, CanRaiseEvents);
-				loDataCustomActions.Add(3, BackupFolderFullPath);
-				loDataCustomActions.Add(4, _tempFilesStoragePath);
+				loDataCustomActions.Add(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled, LoggingEnabled);
+				loDataCustomActions.Add(GlobalTypes.ZP_TaskExecutionDataElement_CanRaiseEvents, CanRaiseEvents);
+				loDataCustomActions.Add(GlobalTypes.ZP_TaskExecutionDataElement_BackupFolderPath, BackupFolderFullPath);
+				loDataCustomActions.Add(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath, _tempFilesStoragePath);
 
 				// Custom actions run first; if they fail, no server task runs.
 				if(!loServer.FileStructure.CustomActionInstances.ExecuteActions("Before Server Tasks Execution", 
@@ -325,11 +325,11 @@ namespace Meltator
 				// A separate table from the custom-action one because key 6 ("ParseSqlScript") is
 				// set to false here, meaning tasks are executed rather than only parsed.
 				loData = new Hashtable();
-				loData.Add(0, LoggingEnabled);
-				loData.Add(1, CanRaiseEvents);
-				loData.Add(3, BackupFolderFullPath);
-				loData.Add(4, _tempFilesStoragePath);
-				loData.Add(6, false);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled, LoggingEnabled);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_CanRaiseEvents, CanRaiseEvents);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_BackupFolderPath, BackupFolderFullPath);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath, _tempFilesStoragePath);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode, false);
 
 				// This returns false when any task fails, even though the remaining tasks still
 				// ran; only the first task exception is handed back.
@@ -462,10 +462,10 @@ namespace Meltator
 				// Key 6 set to true tells the server to parse its SQL tasks instead of executing
 				// them; the backup folder (key 3) is not supplied for parsing.
 				_tempFilesStoragePath = _tempFilesStoragePath.EndsWith("\\")?_tempFilesStoragePath : (_tempFilesStoragePath + "\\");
-				loData.Add(0, this.LoggingEnabled);
-				loData.Add(1, this.CanRaiseEvents);
-				loData.Add(4, _tempFilesStoragePath);
-				loData.Add(6, true);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled, this.LoggingEnabled);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_CanRaiseEvents, this.CanRaiseEvents);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_TempFilesStoragePath, _tempFilesStoragePath);
+				loData.Add(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode, true);
 
 				return loDBServer.ParseServerTasks(loData, out _exception);				
 			}

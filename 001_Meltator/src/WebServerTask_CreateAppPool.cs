@@ -610,9 +610,9 @@ namespace Meltator
             {
                 if (_data != null)
                 {
-                    if (_data.ContainsKey(0))
+                    if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                     {
-                        ltSevereExceptionOccurred = (Boolean)_data[0];
+                        ltSevereExceptionOccurred = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                     }
                 }
                 ltRootPath = "IIS://$$$/W3SVC".Replace("$$$", ServerName);
@@ -773,9 +773,9 @@ namespace Meltator
             {
                 if (_data != null)
                 {
-                    if (_data.ContainsKey(0))
+                    if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                     {
-                        ltSevereExceptionOccurred = (Boolean)_data[0];
+                        ltSevereExceptionOccurred = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                     }
                 }
                 if (this.IgnoreIndividualSettings == false)

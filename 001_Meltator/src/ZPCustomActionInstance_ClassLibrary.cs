@@ -474,11 +474,11 @@ namespace Meltator
             
             try
             {
-                if (_runtimeDetails != null && _runtimeDetails.ContainsKey(0))
+                if (_runtimeDetails != null && _runtimeDetails.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                 {
                     // The cast throws if key 0 holds a non-bool value. That exception is caught by
                     // the outer handler and fails the whole run.
-                    _showTrace = (bool)_runtimeDetails[0];
+                    _showTrace = (bool)_runtimeDetails[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                 }
 
                 _exception = null;

@@ -555,8 +555,8 @@ namespace Meltator {
                 oData = new System.Collections.Hashtable();
 
                 //---on start + on success
-                oData.Add(0, true);
-                oData.Add(1, true);
+                oData.Add(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled, true);
+                oData.Add(GlobalTypes.ZP_TaskExecutionDataElement_CanRaiseEvents, true);
                 oData.Add("solutionid", this.SolutionId);
 
                 // If the "On Solution Build" custom actions fail, the error is shown and logged,

@@ -390,7 +390,7 @@ namespace Meltator
 				// Key 0 in the shared data table holds the logging flag as a boxed bool. If that
 				// entry holds any other type, the cast throws and the catch below returns false
 				// with that exception, before any task runs.
-				if (_data != null && _data.ContainsKey(0)) { lbLoggingEnabled = (bool)_data[0]; }
+				if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled)) { lbLoggingEnabled = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled]; }
 
 				// Find task number with the highest execution number
 				foreach (String ltListTaskID in this.Tasks.innerList.Keys)

@@ -345,21 +345,21 @@ namespace Meltator
             {
                 // Key 5 must hold the SQLHelperSMO; without it the task reports failure with
                 // _exception left null, so callers cannot tell a missing helper from a clean run.
-                if( ((_data == null)) || (!_data.ContainsKey(5)))
+                if( ((_data == null)) || (!_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef)))
                 {
                     return (false);
                 }
 
                 // Key 6 is optional; when present it must hold a boxed bool, or the cast throws
                 // and the task fails through the catch.
-                if (_data.ContainsKey(6))
+                if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
                 {
-                    lbSQLCommandQueryResult =(bool) _data[6];
+                    lbSQLCommandQueryResult =(bool) _data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
                 }
 
                 // The cast throws InvalidCastException if key 5 holds another type; the catch
                 // below turns that into a false result with the exception returned.
-                loHelperSMO =  (SQLHelperSMO) _data[5];
+                loHelperSMO =  (SQLHelperSMO) _data[GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef];
 
                 // Key 6 decides which helper overload runs: when true, the query form runs and
                 // lnCmdResultCount stays 0, so the trace line always reports 0 records; when false

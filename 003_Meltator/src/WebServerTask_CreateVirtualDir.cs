@@ -432,8 +432,8 @@ namespace Meltator
                 // Key 0 of _data, when present, must hold a bool; any other type makes the cast
                 // throw. When it is true, failures are logged as well as returned through
                 // _exception.
-                if ((_data != null) && (_data.ContainsKey(0)))
-                    break_after_abort = (bool)_data[0];
+                if ((_data != null) && (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled)))
+                    break_after_abort = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 parent_site_name = ParentSiteName.Trim();
 
@@ -590,8 +590,8 @@ namespace Meltator
             {
                 // Key 0 of _data, when present, must hold a bool. It decides whether failures are
                 // also logged, besides being returned through _exception.
-                if ((_data != null) && (_data.ContainsKey(0)))
-                    break_after_abort = (bool)_data[0];
+                if ((_data != null) && (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled)))
+                    break_after_abort = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 parent_site_name = ParentSiteName.Trim();
                 loVirtualDir = ZHelperRoutines.FindVirtualDir(ZHelperRoutines.ZP_IIS_LOCALHOST, parent_site_name, Alias);

@@ -492,8 +492,8 @@ namespace Meltator
                 // Any other type makes the cast throw, and the outer catch then reports the
                 // failure.
                 if (_data != null)
-                    if (_data.ContainsKey(0))
-                        lbEnableLog = (bool)_data[0];
+                    if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
+                        lbEnableLog = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 // "$$$" is a placeholder that is replaced with the server name to build the W3SVC
                 // metabase path.
@@ -663,8 +663,8 @@ namespace Meltator
             try
             {
                 if (_data != null)
-                    if (_data.ContainsKey(0))
-                        lbEnableLogging = (bool)_data[0];
+                    if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
+                        lbEnableLogging = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 try
                 {
