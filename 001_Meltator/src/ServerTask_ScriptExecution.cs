@@ -166,21 +166,21 @@ namespace Meltator
                     if (!File.Exists(value))
                     {
                         fileIsOk = false;
-                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 39);
-                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_FileNotExists);
+                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         MessageBox.Show(exMessage.Replace("$$$", value), myCaption);
                     }
                     else if (ScriptingEngine.Trim().ToLower() == "vbscript" && !value.Trim().ToLower().EndsWith(".vbs"))
                     {
-                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 51);
-                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_IncorrectFileExt_VBS);
+                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         MessageBox.Show(exMessage.Replace("$$$", value), myCaption);
                         fileIsOk = false;
                     }
                     else if (ScriptingEngine.Trim().ToLower() == "power shell" && !value.Trim().ToLower().EndsWith(".ps1"))
                     {
-                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 50);
-                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+                        String exMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_IncorrectFileExt_PSH);
+                        String myCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         MessageBox.Show(exMessage.Replace("$$$", value), myCaption);
                         fileIsOk = false;
                     }

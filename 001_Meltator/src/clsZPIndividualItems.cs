@@ -116,27 +116,27 @@ namespace Meltator
             string lcDescription;
             if (_deploymentActionID == FileDeploymentAction.Action_CopyIfNotExists)
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 11);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.Action_CopyIfNotExists);
             }
             else if (_deploymentActionID == FileDeploymentAction.Action_ReplaceIfExist )
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 12);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.Action_ReplaceIfExist);
             }
             else if (_deploymentActionID == FileDeploymentAction.Condition_MustNotPreExist)
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 2);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.Condition_MustNotPreExist);
             }
             else if (_deploymentActionID == FileDeploymentAction.Condition_MustPreExist)
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 1);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.Condition_MustPreExist);
             }
             else if(_deploymentActionID == FileDeploymentAction.Action_RemoveIfExists)
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 13);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.Action_RemoveIfExists);
             }
             else
             {
-                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, 0);
+                lcDescription = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ZPFileAttributes, (int)FileDeploymentAction.NoAction);
             }
             return lcDescription;
 

@@ -47,7 +47,7 @@ namespace NetHelper
 		}
 
 		
-		private int _listenerPort = 8090;
+		private int _listenerPort = DEFAULT_PORT_NO;
 		private int ListnerPort {
 			get { return _listenerPort; }
 			set { _listenerPort = value; }

@@ -413,7 +413,7 @@ namespace Meltator
 		private void txtServerName_Validating(object sender, CancelEventArgs e)
 		{
 			string lcMsg							= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 47);
-			string lcTitle							= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+			string lcTitle							= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
 
 			// A blank name reverts to the stored server name.
 			if(txtServerName.Text.Trim().Length == 0)
@@ -548,7 +548,7 @@ namespace Meltator
 			try
 			{
 				string							lcMsg			= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 48);
-				string							lcTitle			= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+				string							lcTitle			= ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
 
 				// Only a new server being entered triggers the question. Answering No sends this
 				// server's ID under "data"; otherwise the data is null.

@@ -375,7 +375,7 @@ namespace Meltator
             {
                 //LOAD POPUP QUESTION
                 string lsMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 48);
-                string lsCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+                string lsCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
                 
                 //ONLY PROMPT WHEN TAKING NEW SERVER DETAILS
                 if (CurrentActionMode == ActionRequestType.takeNewDBServerDetails)
@@ -468,7 +468,7 @@ namespace Meltator
         private void txtServerName_Validating(object sender, CancelEventArgs e)
         {
             string lsMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 47);
-            string lsCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+            string lsCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
             if (txtServerName.Text.Trim().Length == 0)
             {
                 txtServerName.Text = DBServerConfiguration.ServerName;

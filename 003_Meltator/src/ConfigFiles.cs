@@ -101,7 +101,7 @@ namespace Meltator
             ConfigFileTask_ConfigureElement loItem01 = null;
             ConfigFileTask_ConfigureAttribute loItem02 = null;
 
-            if (_dataRow.TaskType == 10)
+            if (_dataRow.TaskType == (int)ConfigFileTasks.ConfigureElement)
             {
                 loItem01 = new ConfigFileTask_ConfigureElement(_dataRow.TaskID);
                 // Text columns go through NullObjToString so that database nulls become strings.

@@ -448,7 +448,7 @@ namespace Meltator
         private void txtServerName_Validating(object sender, CancelEventArgs e)
         {
             string lnoserverdesignation = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 47);
-            string lsetserver = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+            string lsetserver = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
 
             //Do nothing with the test and drop name when it is blank.  This allows the user to 
             //go back to the tvw and select the right item without changing the screen first. 
@@ -568,7 +568,7 @@ namespace Meltator
             try
             {
                 string lunsavedwarning = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 48);
-                string ltitlebar = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+                string ltitlebar = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
 
                 //Only check when coming from the new server details page
                 if (CurrentActionMode == ActionRequestType.takeNewWebServerDetails)

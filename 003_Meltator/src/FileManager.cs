@@ -102,8 +102,7 @@ namespace Meltator
 		public string RootFolderText = "Server File Structure";
 
 		/// <summary>
-		/// These are the column indexes of FileList. Other code reads the literal indexes 1, 2 and
-		/// 4 instead of these names, so reordering columns means updating those reads too.
+		/// These are the column indexes of FileList.
 		/// </summary>
 		private enum FileListView_Columns
 		{
@@ -1238,8 +1237,8 @@ namespace Meltator
 							// Column 2's Tag holds the deployment action name, for example
 							// "Action_ReplaceIfExist", not the shown text. Column 1 holds the
 							// version. Only checked rows are written back.
-							aFile.DeploymentInstruction = aFile.GetDeploymentAcionByID(ZHelperRoutines.NullObjToString(item.SubItems[2].Tag));
-							aFile.Version = item.SubItems[1].Text;
+							aFile.DeploymentInstruction = aFile.GetDeploymentAcionByID(ZHelperRoutines.NullObjToString(item.SubItems[(int)FileListView_Columns.DeploymentInstruction].Tag));
+							aFile.Version = item.SubItems[(int)FileListView_Columns.Version].Text;
 						}
 					}
 				}
@@ -1299,7 +1298,7 @@ namespace Meltator
 		private void DeleteSelectedFolder()
 		{
 			string strErrMsg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 34);
-			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
 
 			int selectedNodeIndex = 0;
 			System.Windows.Forms.TreeNode nodeToBeSelected = null;
@@ -1464,7 +1463,7 @@ namespace Meltator
 			try
 			{
 				string strErrMsg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 41);
-				string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+				string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
 
 				//Selected Folder MUST Be a non-root node
 				if (this.FolderList.SelectedNode.Parent == null)
@@ -1586,7 +1585,7 @@ namespace Meltator
 		{
 			System.Collections.ArrayList fileList;
 			string strErrMsg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 41);
-			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
 			bool breakOperation;
 
 			//Selected Folder MUST Be a non-root node
@@ -1637,7 +1636,7 @@ namespace Meltator
 			ListViewItem.ListViewSubItem deploymentInstruction;
 
 			string strWarningMsg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 35);
-			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+			string strCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
 			string strUniqueFileID = System.Guid.NewGuid().ToString();
 
 			string fileName = System.IO.Path.GetFileName(_file);
@@ -1859,8 +1858,8 @@ namespace Meltator
 				{
 					// SelectedValue is the Key of the chosen item, the enum name, which
 					// SyncFileStructureForCheckedFiles parses back.
-					item.SubItems[2].Tag = cboDeploymentInstruction.SelectedValue;
-					item.SubItems[2].Text = cboDeploymentInstruction.Text;
+					item.SubItems[(int)FileListView_Columns.DeploymentInstruction].Tag = cboDeploymentInstruction.SelectedValue;
+					item.SubItems[(int)FileListView_Columns.DeploymentInstruction].Text = cboDeploymentInstruction.Text;
 
 					strTemp = cboDeploymentInstruction.SelectedValue.ToString();
 					if (strTemp == FileDeploymentAction.NoAction.ToString())
@@ -1907,11 +1906,11 @@ namespace Meltator
 					{
 						// The path is read from column 4. An empty result keeps the existing
 						// version text.
-						assemblyID = ZHelperRoutines.GetAssemblyVersion(item.SubItems[4].Text);
+						assemblyID = ZHelperRoutines.GetAssemblyVersion(item.SubItems[(int)FileListView_Columns.FullPath].Text);
 
 						if (assemblyID.Length > 0)
 						{
-							item.SubItems[1].Text = assemblyID;
+							item.SubItems[(int)FileListView_Columns.Version].Text = assemblyID;
 						}
 					}
 				}
@@ -2549,7 +2548,7 @@ namespace Meltator
 				{
 					if (aFileItem.Checked == true)
 					{
-						deploymentIns = ZHelperRoutines.NullObjToString(aFileItem.SubItems[2].Tag);
+						deploymentIns = ZHelperRoutines.NullObjToString(aFileItem.SubItems[(int)FileListView_Columns.DeploymentInstruction].Tag);
 						// Custom actions are allowed only when every checked file is
 						// CopyIfNotExists or ReplaceIfExist. One other file blocks the change, and
 						// this check runs whether the panel is being shown or hidden.

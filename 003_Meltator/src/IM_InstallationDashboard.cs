@@ -1509,7 +1509,7 @@ namespace Meltator
                             // after each row is added.
                             this.m_oColumnSorter = new ListViewColumnSorter();
                             lvwInstallationItems.ListViewItemSorter = this.m_oColumnSorter;
-                            this.m_oColumnSorter.SortColumn = 1;
+                            this.m_oColumnSorter.SortColumn = LISTVIEW_SUBITEMS_TARGET_COMPUTER;
                             this.m_oColumnSorter.Order = System.Windows.Forms.SortOrder.Ascending;
                             lvwInstallationItems.Sort();                            
                         }

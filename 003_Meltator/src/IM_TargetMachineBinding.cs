@@ -18,7 +18,7 @@ namespace Meltator
     {
         #region constants...
         /// <summary>
-        /// Column order of lvwExistingBinding. SubItems[1] elsewhere is the computer name.
+        /// Column order of lvwExistingBinding.
         /// </summary>
         private const int BindingListViewColIndex_ServerName = 0;
         private const int BindingListViewColIndex_ComputerName = 1;
@@ -543,7 +543,7 @@ namespace Meltator
             foreach (ListViewItem loListViewItem in this.lvwExistingBinding.Items)
             {
                 if (loListViewItem.Text.Trim().ToLower() == _serverName.Trim().ToLower() &&
-                    loListViewItem.SubItems[1].Text.Trim().ToLower() == _computerName.Trim().ToLower()
+                    loListViewItem.SubItems[BindingListViewColIndex_ComputerName].Text.Trim().ToLower() == _computerName.Trim().ToLower()
                     )
                 {
                     return true;
@@ -809,7 +809,7 @@ namespace Meltator
                 // removed.
                 if (this.lvwExistingBinding.SelectedItems.Count > 0)
                 {
-                    if (MessageBox.Show("Are you sure you want to remove '" + this.lvwExistingBinding.SelectedItems[0].SubItems[1].Text + "' ?", "Please confirm...", 
+                    if (MessageBox.Show("Are you sure you want to remove '" + this.lvwExistingBinding.SelectedItems[0].SubItems[BindingListViewColIndex_ComputerName].Text + "' ?", "Please confirm...", 
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, 
                         MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
@@ -836,7 +836,7 @@ namespace Meltator
             {
                 if (this.lvwExistingBinding.SelectedItems.Count == 0) { return; }
                 loCurrentListViewItem = this.lvwExistingBinding.SelectedItems[0];
-                PingNetworkComputer(loCurrentListViewItem.SubItems[1].Text);
+                PingNetworkComputer(loCurrentListViewItem.SubItems[BindingListViewColIndex_ComputerName].Text);
             }
             catch { }
         }
@@ -874,8 +874,8 @@ namespace Meltator
                 foreach (ListViewItem loListViewItem in this.lvwExistingBinding.Items)
                 {
                     loMapping = loExportSchema.ServerComputerMapping.NewServerComputerMappingRow();
-                    loMapping.ServerName = loListViewItem.SubItems[0].Text;
-                    loMapping.ComputerName = loListViewItem.SubItems[1].Text;
+                    loMapping.ServerName = loListViewItem.SubItems[BindingListViewColIndex_ServerName].Text;
+                    loMapping.ComputerName = loListViewItem.SubItems[BindingListViewColIndex_ComputerName].Text;
                     loExportSchema.ServerComputerMapping.Rows.Add(loMapping);
                     loMapping.AcceptChanges();
                 }

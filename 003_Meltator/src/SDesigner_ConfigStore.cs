@@ -986,7 +986,7 @@ namespace Meltator {
 
             try {
                 deleteServerConfirmationMessage = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 49);
-                deleteServerConfirmationTitle = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 32);
+                deleteServerConfirmationTitle = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_PleaseConfirm);
 
                 //---identify server 
                 if (_serverType == ServerType.WebServer) {
@@ -1327,7 +1327,7 @@ namespace Meltator {
                     oTask.ScriptID = oScriptExecution.ScriptID;
                     oTask.ScriptingEngine = oScriptExecution.ScriptingEngine;
                     oTask.ExcludeItemExecution = oScriptExecution.ExcludeItemExecution;
-                    oTask.TaskType = 9;
+                    oTask.TaskType = (byte)DBServerTasks.WindowsScriptExecution;
 
                     //---SQL Script Execution Task
                 } else if (_dbServer.Tasks.innerList[oKey].GetType().ToString().ToLower().EndsWith(".servertask_sqlscriptexecution")) {

@@ -622,7 +622,7 @@ namespace Meltator
             string _err1 = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 36);
             string _err2 = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 37);
             string _err3 = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 38);
-            string _errCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 25);
+            string _errCaption = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
 
 
             //Set the return
