@@ -197,7 +197,7 @@ namespace Meltator
             ServerTask_Abstract loServerTask = null;
             int lnMaxExecutionOrder = 0;
             _exception = null;
-            bool loDisplayExceptionFlag = false;
+            bool lbLoggingEnabled = false;
             
             try
             {
@@ -205,7 +205,7 @@ namespace Meltator
                 // Missing flag means failures and completions are not logged here.
                 if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                 {
-                    loDisplayExceptionFlag = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
+                    lbLoggingEnabled = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                 }
                 //get Max Execution Order
                 foreach (string lsKey in Tasks.innerList.Keys)
@@ -253,11 +253,11 @@ namespace Meltator
                             {
                                 lbResult = false;
 
-                                if (loDisplayExceptionFlag && loException != null)
+                                if (lbLoggingEnabled && loException != null)
                                 {
                                     ZHelperRoutines.LogException(new Exception("Task execution failed: " + loServerTask.TaskDescription + Environment.NewLine + "Error: " + loException.Message + Environment.NewLine + "Stack trace: " + ZHelperRoutines.NullObjToString(loException.StackTrace)));
                                 }
-                                else if (loDisplayExceptionFlag && loException == null)
+                                else if (lbLoggingEnabled && loException == null)
                                 {
                                     ZHelperRoutines.LogException(new Exception("Task execution failed: " + loServerTask.TaskDescription));
                                 }
@@ -272,7 +272,7 @@ namespace Meltator
                             }
                             else
                             {
-                                if (loDisplayExceptionFlag)
+                                if (lbLoggingEnabled)
                                 {
                                     ZHelperRoutines.LogTrace("Task execution completed: " + loServerTask.TaskDescription);
                                 }

@@ -1034,8 +1034,8 @@ namespace Meltator
 						
 						if (_verificationMode == false)
 						{
-							string hashCode1 = "";
-							string hashCode2 = "";
+							string targetHash = "";
+							string sourceHash = "";
 
 							if (File.Exists(_targetPath) == false)
 							{
@@ -1043,10 +1043,10 @@ namespace Meltator
 								return true;
 							}
 
-							hashCode1 = GetMD5HashCode(_targetPath);
-							hashCode2 = GetMD5HashCode(tempPath);
+							targetHash = GetMD5HashCode(_targetPath);
+							sourceHash = GetMD5HashCode(tempPath);
 
-							if (String.Compare(hashCode1, hashCode2, false) == 0)
+							if (String.Compare(targetHash, sourceHash, false) == 0)
 								return true;
 
 							// copy file to local backup vault
@@ -1250,14 +1250,13 @@ namespace Meltator
 		private string BuildCommandMsg(NetHelper.SocketHelper.SocketTalkRequestType _requestCommand, string _textData_1, string _textData_2)
 		{
 			char[]	separator			= new char[] {'?'}; 
-			string	SID					= "*%#__1029_plm*";
 			string	returnStr			= "";
 			string  itemsSeparatoreStr	=  new string(separator); // "?"
 
 
 			try
 			{
-				returnStr = SID + Convert.ToInt32(_requestCommand).ToString();
+				returnStr = NetHelper.SocketHelper.COMMAND_PREFIX + Convert.ToInt32(_requestCommand).ToString();
 				returnStr = returnStr + itemsSeparatoreStr + _textData_1;
 				returnStr = returnStr + itemsSeparatoreStr + _textData_2;
 				return returnStr;
@@ -1271,7 +1270,6 @@ namespace Meltator
 		private string BuildCommandMsg(string _textData)
 		{
 			char[]	separator			= new char[] {'?'}; 
-			string	SID					= "*%#__1029_plm*";
 			NetHelper.SocketHelper.SocketTalkRequestType _requestCommand = NetHelper.SocketHelper.SocketTalkRequestType.Generic;
 			string	returnStr			= "";
 			string  itemsSeparatoreStr	=  new string(separator); // "?"
@@ -1279,7 +1277,7 @@ namespace Meltator
 
 			try
 			{
-				returnStr = SID + Convert.ToInt32(_requestCommand).ToString();
+				returnStr = NetHelper.SocketHelper.COMMAND_PREFIX + Convert.ToInt32(_requestCommand).ToString();
 				returnStr = returnStr + itemsSeparatoreStr + ZHelperRoutines.NullObjToString(MachineBindingItemId); 
 				returnStr = returnStr + itemsSeparatoreStr + _textData;
 				return returnStr;

@@ -137,17 +137,16 @@ namespace Meltator
 		/// <returns>string</returns>
 		private string BuildCommandMsg(NetHelper.SocketHelper.SocketTalkRequestType _requestCommand, string _textData_1, string _textData_2)
 		{
-			// Message layout is separator, numeric request code, then two '?'-separated fields,
+			// Message layout is the command prefix, numeric request code, then two '?'-separated fields,
 			// e.g. "*%#__1029_plm*" + code + "?" + machine id + "?" + text. A '?' inside either
 			// field shifts the fields for whoever splits the string.
-			string ls_separator = "*%#__1029_plm*";
 			string ls_Message = "";
 			char[] delimiter = new char[]{'?'};
 			string ls_delimiter = new string(delimiter);
 
 			try
 			{
-				ls_Message = ls_separator + ((int)_requestCommand).ToString();
+				ls_Message = SocketHelper.COMMAND_PREFIX + ((int)_requestCommand).ToString();
 				ls_Message = ls_Message + ls_delimiter + _textData_1;
 				ls_Message = ls_Message + ls_delimiter + _textData_2;
 				
@@ -168,7 +167,6 @@ namespace Meltator
 		{
 			// Same layout as the overload above, but the request code is always
 			// PublishProgressMessage and the first field is always this machine's binding id.
-			string ls_separator = "*%#__1029_plm*";
 			SocketHelper.SocketTalkRequestType loCommand = SocketHelper.SocketTalkRequestType.PublishProgressMessage;
 			string ls_Message = "";
 			char[] delimiter = new char[]{'?'};
@@ -176,7 +174,7 @@ namespace Meltator
 
 			try
 			{
-				ls_Message = ls_separator + ((int)loCommand).ToString();
+				ls_Message = SocketHelper.COMMAND_PREFIX + ((int)loCommand).ToString();
 				ls_Message = ls_Message + ls_delimiter + ZHelperRoutines.NullObjToString(MachineBindingItemId);
 				ls_Message = ls_Message + ls_delimiter + _textData;
 				

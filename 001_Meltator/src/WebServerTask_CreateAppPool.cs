@@ -598,7 +598,7 @@ namespace Meltator
         private bool CreateAppPool(System.Collections.Hashtable _data, out Exception _exception)
         {
             string ltRootPath = "";
-            Boolean ltSevereExceptionOccurred = false;
+            Boolean lbLoggingEnabled = false;
 
             string ServerName = ZHelperRoutines.ZP_IIS_LOCALHOST;
             string ltAppPoolsPath = "";
@@ -612,7 +612,7 @@ namespace Meltator
                 {
                     if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                     {
-                        ltSevereExceptionOccurred = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
+                        lbLoggingEnabled = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                     }
                 }
                 ltRootPath = "IIS://$$$/W3SVC".Replace("$$$", ServerName);
@@ -623,7 +623,7 @@ namespace Meltator
                 // false with _exception still null.
                 if (System.DirectoryServices.DirectoryEntry.Exists(ltAppPoolsPath) == false)
                 {
-                    if (ltSevereExceptionOccurred == true)
+                    if (lbLoggingEnabled == true)
                     {
                         ZHelperRoutines.LogException(new Exception("Failed to create Application Pool: '" + this.ApplicationPoolID + "' becasue the App Pools collection does not exists."));
                     }
@@ -642,7 +642,7 @@ namespace Meltator
                 if (newAppPool == null)
                 {
                     _exception = new Exception("Failed to create Application Pool '" + this.ApplicationPoolID + "'.");
-                    if (ltSevereExceptionOccurred == true)
+                    if (lbLoggingEnabled == true)
                     {
                         ZHelperRoutines.LogException(_exception);
                     }
@@ -747,7 +747,7 @@ namespace Meltator
             catch (Exception e)
             {
                 _exception = e;
-                if (ltSevereExceptionOccurred == true)
+                if (lbLoggingEnabled == true)
                 {
                     ZHelperRoutines.LogException(_exception);
                 }
@@ -766,7 +766,7 @@ namespace Meltator
         /// </summary>
         private bool UpdateAppPool(ref System.DirectoryServices.DirectoryEntry _targetAppPool, System.Collections.Hashtable _data, out Exception _exception)
         {
-            Boolean ltSevereExceptionOccurred = false;
+            Boolean lbLoggingEnabled = false;
 
             _exception = null;
             try
@@ -775,7 +775,7 @@ namespace Meltator
                 {
                     if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled))
                     {
-                        ltSevereExceptionOccurred = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
+                        lbLoggingEnabled = (Boolean)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
                     }
                 }
                 if (this.IgnoreIndividualSettings == false)
@@ -865,7 +865,7 @@ namespace Meltator
             catch (Exception e)
             {
                 _exception = e;
-                if (ltSevereExceptionOccurred == true)
+                if (lbLoggingEnabled == true)
                 {
                     ZHelperRoutines.LogException(_exception);
                 }

@@ -981,19 +981,19 @@ namespace Meltator
         {
             get
             {
-                int _index = 0;
+                int _maxOrder = 0;
                 try
                 {
 
                     foreach (ZPCustomActionInstance _item in this.List)
                     {
-                        if (_item.ExecutionOrder > _index)
+                        if (_item.ExecutionOrder > _maxOrder)
                         {
-                            _index = _item.ExecutionOrder;
+                            _maxOrder = _item.ExecutionOrder;
                         }
                     }
 
-                    return _index;
+                    return _maxOrder;
                 }
                 catch (Exception)
                 {

@@ -167,8 +167,8 @@ namespace Meltator
             }
 
             InitializeSocket();
-            System.Threading.Thread myUIthread = new System.Threading.Thread(new System.Threading.ThreadStart(StartListner));
-            myUIthread.Start();
+            System.Threading.Thread listenerThread = new System.Threading.Thread(new System.Threading.ThreadStart(StartListner));
+            listenerThread.Start();
         }
 
         private void StartListner()
@@ -431,15 +431,15 @@ namespace Meltator
 
                 if(_verificationMode == true)
                 {
-                    System.Threading.Thread myUIthread = new System.Threading.Thread(new
+                    System.Threading.Thread verificationThread = new System.Threading.Thread(new
                         System.Threading.ThreadStart(this.FSHelper_StartVerificationCheckToCopySolutionFiles));
-                    myUIthread.Start();
+                    verificationThread.Start();
                 }
                 else
                 {
-                    System.Threading.Thread myUIthread = new System.Threading.Thread(new
+                    System.Threading.Thread copyThread = new System.Threading.Thread(new
                         System.Threading.ThreadStart(this.FSHelper_CopySolutionFiles));
-                    myUIthread.Start();
+                    copyThread.Start();
                 }
             }
             catch(System.Exception e)

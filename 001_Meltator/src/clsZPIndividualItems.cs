@@ -386,18 +386,18 @@ namespace Meltator
         /// <returns>ZPFolder object</returns>
         public ZPFolder Item(string _folderID)
         {
-            ZPFolder lcFile = null;
+            ZPFolder lcFolder = null;
 
             foreach (string ltKey in loList.Keys)
             {
                 if (ZHelperRoutines.NullObjToString(_folderID) == ltKey)
                 {
-                    lcFile = (ZPFolder)loList[ltKey];
+                    lcFolder = (ZPFolder)loList[ltKey];
                     break;
                 }
 
             }
-            return lcFile;
+            return lcFolder;
         }
 
 

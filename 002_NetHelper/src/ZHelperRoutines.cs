@@ -116,7 +116,7 @@ namespace NetHelper
                 {                   
                     // The "*%#__1029_plm*" marker is stripped from every message before it is
                     // written. ASCII encoding turns any non-ASCII character into '?'.
-                    strData = System.Environment.NewLine + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + System.Environment.NewLine + _logMessage.Replace("*%#__1029_plm*","");
+                    strData = System.Environment.NewLine + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + System.Environment.NewLine + _logMessage.Replace(SocketHelper.COMMAND_PREFIX, "");
                     byte[] bsLogData = System.Text.Encoding.ASCII.GetBytes(strData);
                     
                     sw.Write(bsLogData, 0, bsLogData.Length);                    
@@ -139,32 +139,32 @@ namespace NetHelper
             // the try, so nothing is written.
             FileStream sw = null;
             string strData = "";
-            string filePath = ZHelperRoutines.LogFilesDir;
-            string logFileDir = "";
+            string logDir = ZHelperRoutines.LogFilesDir;
+            string logFilePath = "";
 
             try
             {              
                 if (_logFileDir.Length > 0)
                 {
-                    filePath = _logFileDir;
+                    logDir = _logFileDir;
                 }
 
                 // A backslash is appended only when missing, so "C:\" and "C:" both yield "C:\"
                 // before the file name.
-                if(!filePath.EndsWith("\\"))
+                if(!logDir.EndsWith("\\"))
                 {
-                    filePath += "\\";
+                    logDir += "\\";
                 }
 
-                logFileDir = filePath + _fileName;
+                logFilePath = logDir + _fileName;
 
                 // FileMode.Append creates the file if needed but not the folder, so a missing
                 // folder makes the write fail silently.
-                sw = new System.IO.FileStream(logFileDir, FileMode.Append, FileAccess.Write);
+                sw = new System.IO.FileStream(logFilePath, FileMode.Append, FileAccess.Write);
 
                 if(sw.CanWrite)
                 {
-                    strData = System.Environment.NewLine + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + System.Environment.NewLine + _logMessage.Replace("*%#__1029_plm*", "");
+                    strData = System.Environment.NewLine + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + System.Environment.NewLine + _logMessage.Replace(SocketHelper.COMMAND_PREFIX, "");
                     byte[] bsLogData = System.Text.Encoding.ASCII.GetBytes(strData);
                     
                     sw.Write(bsLogData, 0, bsLogData.Length);                    

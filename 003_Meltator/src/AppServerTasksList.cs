@@ -86,14 +86,14 @@ namespace Meltator
             object loServerTask = null;
             // A fresh GUID becomes both the task's ID and its table key, so new tasks never
             // collide with existing keys.
-            String lcApplicationID = Guid.NewGuid().ToString();
+            String lcTaskID = Guid.NewGuid().ToString();
 
             // Only ScriptExecution is handled. Any other task type adds nothing and returns null.
             switch (_taskType)
             {
                 case AppServerTasks.ScriptExecution:
-                    loServerTask = new  ServerTask_ScriptExecution(lcApplicationID);               
-                    loList.Add(lcApplicationID, loServerTask);                
+                    loServerTask = new  ServerTask_ScriptExecution(lcTaskID);               
+                    loList.Add(lcTaskID, loServerTask);                
                     break;
             }
 

@@ -744,7 +744,7 @@ namespace Meltator
             ListViewItem _item = null;
             ZPCustomActionInstance m_CustomActionInstance = null;
             string m_ID = "";
-            string m_CheckValue = "";
+            string m_ConfirmMessage = "";
 
             try
             {
@@ -766,9 +766,9 @@ namespace Meltator
                 // Checking it again needs none.
                 if (e.NewValue == CheckState.Unchecked && !m_CustomActionInstance.ExcludeExecution)
                 {
-                    m_CheckValue = "Exclude Action item '" + _item.Text + "' during solution deployment?";
+                    m_ConfirmMessage = "Exclude Action item '" + _item.Text + "' during solution deployment?";
 
-                    if (MessageBox.Show(m_CheckValue, "Please confirm...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                    if (MessageBox.Show(m_ConfirmMessage, "Please confirm...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                     {
                         // ItemCheck runs before the check state changes, so putting back the
                         // current value cancels the click.

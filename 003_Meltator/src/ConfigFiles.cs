@@ -98,49 +98,49 @@ namespace Meltator
         [Description("Take a DataTable row and add a ConfigFileTask to the collection")]
         public void Add(SolutionData.ConfigFilesTaskRow _dataRow)
         {
-            ConfigFileTask_ConfigureElement loItem01 = null;
-            ConfigFileTask_ConfigureAttribute loItem02 = null;
+            ConfigFileTask_ConfigureElement loElementTask = null;
+            ConfigFileTask_ConfigureAttribute loAttributeTask = null;
 
             if (_dataRow.TaskType == (int)ConfigFileTasks.ConfigureElement)
             {
-                loItem01 = new ConfigFileTask_ConfigureElement(_dataRow.TaskID);
+                loElementTask = new ConfigFileTask_ConfigureElement(_dataRow.TaskID);
                 // Text columns go through NullObjToString so that database nulls become strings.
-                loItem01.FileID = ZHelperRoutines.NullObjToString(_dataRow.FileID);
-                loItem01.ChildNodeXML = ZHelperRoutines.NullObjToString(_dataRow.ChildNodeXML);
-                loItem01.ElementValue = ZHelperRoutines.NullObjToString(_dataRow.ElementValue);
+                loElementTask.FileID = ZHelperRoutines.NullObjToString(_dataRow.FileID);
+                loElementTask.ChildNodeXML = ZHelperRoutines.NullObjToString(_dataRow.ChildNodeXML);
+                loElementTask.ElementValue = ZHelperRoutines.NullObjToString(_dataRow.ElementValue);
                 // UserInstructions is assigned before anything could turn off
                 // EnableUserInstructionsUpdate on a new task, so the value always lands.
-                loItem01.InsertBeforeTarget = _dataRow.InsertBeforeTarget;
-                loItem01.NewElementXML = ZHelperRoutines.NullObjToString(_dataRow.NewElementXML);
-                loItem01.PrependChild = _dataRow.PrependChild;
-                loItem01.ExecutionOrder = _dataRow.ExecutionOrder;
-                loItem01.UserInstructions = ZHelperRoutines.NullObjToString(_dataRow.UserInstructions);
-                loItem01.TargetNodeXPath = ZHelperRoutines.NullObjToString(_dataRow.TargetNodeXPath);
-                loItem01.UpdatedXML = ZHelperRoutines.NullObjToString(_dataRow.UpdatedXML);
-                loItem01.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
-                loItem01.ExecutionBehavior = ZHelperRoutines.NullObjToString(_dataRow.ExecutionBehavior);
-                loList.Add(_dataRow.TaskID, loItem01);
+                loElementTask.InsertBeforeTarget = _dataRow.InsertBeforeTarget;
+                loElementTask.NewElementXML = ZHelperRoutines.NullObjToString(_dataRow.NewElementXML);
+                loElementTask.PrependChild = _dataRow.PrependChild;
+                loElementTask.ExecutionOrder = _dataRow.ExecutionOrder;
+                loElementTask.UserInstructions = ZHelperRoutines.NullObjToString(_dataRow.UserInstructions);
+                loElementTask.TargetNodeXPath = ZHelperRoutines.NullObjToString(_dataRow.TargetNodeXPath);
+                loElementTask.UpdatedXML = ZHelperRoutines.NullObjToString(_dataRow.UpdatedXML);
+                loElementTask.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
+                loElementTask.ExecutionBehavior = ZHelperRoutines.NullObjToString(_dataRow.ExecutionBehavior);
+                loList.Add(_dataRow.TaskID, loElementTask);
             }
             else
                 if (_dataRow.TaskType == 11)
                 {
-                    loItem02 = new ConfigFileTask_ConfigureAttribute(_dataRow.TaskID);
-                    loItem02.ExecutionOrder = _dataRow.ExecutionOrder;
-                    loItem02.AttributeName = ZHelperRoutines.NullObjToString(_dataRow.AttributeName);
-                    loItem02.AttributeValue = ZHelperRoutines.NullObjToString(_dataRow.AttributeValue);
-                    loItem02.TargetNodeXPath = ZHelperRoutines.NullObjToString(_dataRow.TargetNodeXPath);
+                    loAttributeTask = new ConfigFileTask_ConfigureAttribute(_dataRow.TaskID);
+                    loAttributeTask.ExecutionOrder = _dataRow.ExecutionOrder;
+                    loAttributeTask.AttributeName = ZHelperRoutines.NullObjToString(_dataRow.AttributeName);
+                    loAttributeTask.AttributeValue = ZHelperRoutines.NullObjToString(_dataRow.AttributeValue);
+                    loAttributeTask.TargetNodeXPath = ZHelperRoutines.NullObjToString(_dataRow.TargetNodeXPath);
                     // For attribute tasks, FileID and ServerID are copied straight from the row
                     // without null conversion.
-                    loItem02.FileID = _dataRow.FileID;
-                    loItem02.ServerID = _dataRow.ServerID;
-                    loItem02.UserInstructions = ZHelperRoutines.NullObjToString(_dataRow.UserInstructions);
-                    loItem02.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
-                    loItem02.ExecutionBehavior = ZHelperRoutines.NullObjToString(_dataRow.ExecutionBehavior);
-                    loList.Add(_dataRow.TaskID, loItem02);
+                    loAttributeTask.FileID = _dataRow.FileID;
+                    loAttributeTask.ServerID = _dataRow.ServerID;
+                    loAttributeTask.UserInstructions = ZHelperRoutines.NullObjToString(_dataRow.UserInstructions);
+                    loAttributeTask.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
+                    loAttributeTask.ExecutionBehavior = ZHelperRoutines.NullObjToString(_dataRow.ExecutionBehavior);
+                    loList.Add(_dataRow.TaskID, loAttributeTask);
                 }
 
-            loItem01 = null;
-            loItem02 = null;
+            loElementTask = null;
+            loAttributeTask = null;
         }
 
         /// <summary>

@@ -709,21 +709,21 @@ namespace Meltator
             object loNewTask = null;
             // A new GUID serves as both the task ID and its key. An unknown task type adds nothing
             // and returns null.
-            string taskName = System.Guid.NewGuid().ToString();
+            string taskID = System.Guid.NewGuid().ToString();
 
             switch (_taskType)
             {
                 case DBServerTasks.WindowsScriptExecution:
-                    loNewTask = new ServerTask_ScriptExecution(taskName);
-                    loList.Add(taskName, loNewTask);
+                    loNewTask = new ServerTask_ScriptExecution(taskID);
+                    loList.Add(taskID, loNewTask);
                     break;
                 case DBServerTasks.SQLCommandExecution:
-                    loNewTask = new ServerTask_SQLCommandExecution(taskName);
-                    loList.Add(taskName, loNewTask);
+                    loNewTask = new ServerTask_SQLCommandExecution(taskID);
+                    loList.Add(taskID, loNewTask);
                     break;
                 case DBServerTasks.SQLScriptExecution:
-                    loNewTask = new ServerTask_SQLScriptExecution(taskName);
-                    loList.Add(taskName, loNewTask);
+                    loNewTask = new ServerTask_SQLScriptExecution(taskID);
+                    loList.Add(taskID, loNewTask);
                     break;
                default:
                     break;
@@ -991,7 +991,7 @@ namespace Meltator
             {
                 try
                 {
-                    bool lbDefaultsGranted = true;
+                    bool lbPathValid = true;
                     string ls_msg;
                     string ls_title;
 
@@ -1008,7 +1008,7 @@ namespace Meltator
                     // a message box names the rejected path, which replaces the "$$$" placeholder.
                     if (!System.IO.File.Exists(value))
                     {
-                        lbDefaultsGranted = false;
+                        lbPathValid = false;
                         ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_FileNotExists);
                         ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         System.Windows.Forms.MessageBox.Show(ls_msg.Replace("$$$", value), ls_title);
@@ -1018,10 +1018,10 @@ namespace Meltator
                         ls_msg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.MiscMsg_IncorrectFileExt_SQL);
                         ls_title = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, (int)ZP_GlobalTextItems.Word_Error);
                         System.Windows.Forms.MessageBox.Show(ls_msg.Replace("$$$", value), ls_title);
-                        lbDefaultsGranted = false;
+                        lbPathValid = false;
                     }
 
-                    if (lbDefaultsGranted)
+                    if (lbPathValid)
                         ltScriptFilePath = value;
                 }
                 catch (Exception _e)
@@ -1052,7 +1052,7 @@ namespace Meltator
 		public override bool Execute(System.Collections.Hashtable _data, out System.Exception _exception)
 		{
 			SQLHelperSMO loHelper = null;
-			bool lb_verbose = false;
+			bool lb_parseOnly = false;
 			string ls_path = "";
 			bool lb_success = true;
 			string ls_script = "";
@@ -1073,10 +1073,10 @@ namespace Meltator
 				if (!_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef))
 					return false;
 
-				// The ParseSQL flag, not VerboseMode, is read into lb_verbose and passed to
+				// The ParseSQL flag is read into lb_parseOnly and passed to
 				// ExecuteScript as its last argument.
 				if (_data != null && _data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
-					lb_verbose = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
+					lb_parseOnly = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
 					
                 loHelper = (SQLHelperSMO)_data[GlobalTypes.ZP_TaskExecutionDataElement_SQLHelperInstanceRef];
 					
@@ -1089,7 +1089,7 @@ namespace Meltator
 				// "C:\Scripts" and TaskID "abc" give "C:\Scripts\abc".
 				ls_script = ls_path + TaskID; 
 					
-				lb_success = loHelper.ExecuteScript(ls_script, ContinueOnError, out _exception, lb_verbose);
+				lb_success = loHelper.ExecuteScript(ls_script, ContinueOnError, out _exception, lb_parseOnly);
 				
 				// An exception reported alongside a success flag is still treated as failure.
 				if (!lb_success || _exception != null)

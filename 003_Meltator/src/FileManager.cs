@@ -1723,7 +1723,7 @@ namespace Meltator
 		private void InitializeMe()
 		{
 			System.Collections.ArrayList arrList;
-			string strErrMsg = "";
+			string strGACFolderDesc = "";
 
 			try
 			{
@@ -1762,11 +1762,11 @@ namespace Meltator
 				this.FolderList.Nodes[0].Text = loRootFolder.Value;
 
 				//Create a new Virtual folder called 'GAC'
-				strErrMsg = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 44);
+				strGACFolderDesc = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.Global, 44);
 				// The GAC node is rebuilt on every load with "$GAC$" as both key and tag, and it
 				// gets the fixed-folder color. Handlers tell it apart from real fixed folders only
 				// by that tag, so the tag must stay exactly "$GAC$".
-				System.Windows.Forms.TreeNode newNode = this.FolderList.Nodes[0].Nodes.Add("$GAC$", strErrMsg);
+				System.Windows.Forms.TreeNode newNode = this.FolderList.Nodes[0].Nodes.Add("$GAC$", strGACFolderDesc);
 				newNode.Tag = "$GAC$";
 				newNode.ForeColor = lc_FixedFolderColor;
 
@@ -1777,7 +1777,7 @@ namespace Meltator
 				// duplicated.
 				if (loFileStructure.Folders.Count == 0)
 				{
-					this.AddFolderToFileStructure("$GAC$", strErrMsg, true, "", ZHelperRoutines.NullObjToString(this.FolderList.Nodes[0].Tag));
+					this.AddFolderToFileStructure("$GAC$", strGACFolderDesc, true, "", ZHelperRoutines.NullObjToString(this.FolderList.Nodes[0].Tag));
 					this.FileStructure.Folders.Item("$GAC$").IsSystemFolder = true;
 				}
 
@@ -1896,7 +1896,7 @@ namespace Meltator
 
 		private void LoadAssemblyVersion()
 		{
-			string assemblyID = "";
+			string assemblyVersion = "";
 
 			try
 			{
@@ -1906,11 +1906,11 @@ namespace Meltator
 					{
 						// The path is read from column 4. An empty result keeps the existing
 						// version text.
-						assemblyID = ZHelperRoutines.GetAssemblyVersion(item.SubItems[(int)FileListView_Columns.FullPath].Text);
+						assemblyVersion = ZHelperRoutines.GetAssemblyVersion(item.SubItems[(int)FileListView_Columns.FullPath].Text);
 
-						if (assemblyID.Length > 0)
+						if (assemblyVersion.Length > 0)
 						{
-							item.SubItems[(int)FileListView_Columns.Version].Text = assemblyID;
+							item.SubItems[(int)FileListView_Columns.Version].Text = assemblyVersion;
 						}
 					}
 				}
@@ -2307,15 +2307,15 @@ namespace Meltator
 			string uniqueID = "";
 			string strFileName = "";
 
-			int counter = 0;
+			int lastSeparatorIndex = 0;
 			_breakOperation = false;
 
 			try
 			{
 				// The folder name is the part after the last directory separator: "C:\Data\Logs"
 				// gives "Logs". With no separator, LastIndexOf returns -1 and the whole path is used.
-				counter = _folderPath.LastIndexOf(Path.DirectorySeparatorChar);
-				folderName = _folderPath.Substring(counter + 1);
+				lastSeparatorIndex = _folderPath.LastIndexOf(Path.DirectorySeparatorChar);
+				folderName = _folderPath.Substring(lastSeparatorIndex + 1);
 
 				statusStripLabel.Text = "Adding folder contents: " + _folderPath;
 				statusStrip.Refresh();

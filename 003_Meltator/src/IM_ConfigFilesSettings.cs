@@ -309,34 +309,34 @@ namespace Meltator
         private void configItemProperties_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             string szTaskText = "";
-            string szNewTargetNode = "";
-            string szCleanTargetNode = "";
+            string szNewDisplayText = "";
+            string szTaskTypePrefix = "";
             string szStartParenthesis = " (";
-            string szOldTargetNode = "";
+            string szNewTargetNodeName = "";
 
             // The label is compared in lower case, and only target xpath edits change the list
             // text. The event below sends the task ID and the new display text.
             if (e.ChangedItem.Label.ToLower() == "targetnodexpath" && lvwConfigItems.SelectedItems.Count > 0)
             {
                 // update target node and reflect change in list view.... target node is the xpath modified by user                
-                szOldTargetNode = e.ChangedItem.Value.ToString();
+                szNewTargetNodeName = e.ChangedItem.Value.ToString();
 
                 // if target node is a xpath, retrieve only target node name not complete path in the below steps
-                if (szOldTargetNode.Contains("/")) { szOldTargetNode = szOldTargetNode.Substring(szOldTargetNode.LastIndexOf("/") + 1); }
+                if (szNewTargetNodeName.Contains("/")) { szNewTargetNodeName = szNewTargetNodeName.Substring(szNewTargetNodeName.LastIndexOf("/") + 1); }
 
                 // if this lastwards removal results in case where is zero length, revert to full name (case: xpath is '/' just to have explict instruction in config to update childnode attribute values)... 
-                if (szOldTargetNode.Length == 0) { szOldTargetNode = e.ChangedItem.Value.ToString(); }
+                if (szNewTargetNodeName.Length == 0) { szNewTargetNodeName = e.ChangedItem.Value.ToString(); }
 
                 szTaskText = lvwConfigItems.SelectedItems[0].Text;
                 // The list text is always built as "TaskTypeDesc (TaskIdentifier)", so the part
                 // before the first " (" is kept as the task type. For example, "Update Node
                 // (appSettings)" with a new xpath "/configuration/system.web" becomes "Update Node
                 // (system.web)".
-                szCleanTargetNode = szTaskText.Substring(0, szTaskText.IndexOf(szStartParenthesis));
-                szNewTargetNode = szCleanTargetNode + szStartParenthesis + szOldTargetNode + ")";
-                lvwConfigItems.SelectedItems[0].Text = szNewTargetNode;
+                szTaskTypePrefix = szTaskText.Substring(0, szTaskText.IndexOf(szStartParenthesis));
+                szNewDisplayText = szTaskTypePrefix + szStartParenthesis + szNewTargetNodeName + ")";
+                lvwConfigItems.SelectedItems[0].Text = szNewDisplayText;
 
-                OnConfigSettingUpdate(ZHelperRoutines.NullObjToString(lvwConfigItems.SelectedItems[0].Tag), szNewTargetNode);
+                OnConfigSettingUpdate(ZHelperRoutines.NullObjToString(lvwConfigItems.SelectedItems[0].Tag), szNewDisplayText);
             }
         }
 

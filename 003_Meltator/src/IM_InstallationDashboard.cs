@@ -498,10 +498,10 @@ namespace Meltator
             // The timer is stopped first, so only one poll thread runs at a time. It is started
             // again at the end only while rows remain in progress and no cancel was requested.
             this.Timer.Stop();
-            string sTargetID = "";
+            string sServerName = "";
             string sStatus = "";
-            string sName = "";
-            string sTargetComputer = "";
+            string sComputerName = "";
+            string sTargetIP = "";
             string sMachineBindingID = "";
             NetHelper.SocketHelper.SocketTalkRequestType nResponseCode = NetHelper.SocketHelper.SocketTalkRequestType.UndefinedNULL;
             bool LTimerStartedAgain = false;
@@ -514,10 +514,10 @@ namespace Meltator
                     if (this.txtAgentResponse.Text.Length > 2147000000) 
                     { this.txtAgentResponse.Text = ""; }
 
-                    sTargetID = item.SubItems[LISTVIEW_SUBITEMS_SERVER].Text ?? "";
+                    sServerName = item.SubItems[LISTVIEW_SUBITEMS_SERVER].Text ?? "";
                     sStatus = item.SubItems[LISTVIEW_SUBITEMS_STATUSID].Text ?? "";
-                    sName = item.SubItems[LISTVIEW_SUBITEMS_TARGET_COMPUTER].Text ?? "";
-                    sTargetComputer = item.SubItems[LISTVIEW_SUBITEMS_TARGETIP].Text ?? "";
+                    sComputerName = item.SubItems[LISTVIEW_SUBITEMS_TARGET_COMPUTER].Text ?? "";
+                    sTargetIP = item.SubItems[LISTVIEW_SUBITEMS_TARGETIP].Text ?? "";
                     sMachineBindingID = ZHelperRoutines.NullObjToString(item.Tag);
 
                     // Only rows whose status id is one of the three in-progress states are polled.
@@ -532,15 +532,15 @@ namespace Meltator
                         this.lvwInstallationItems.Refresh();
                         Application.DoEvents();
 
-                        if (StartInstallation_CheckProgressFromAgent(sTargetComputer, sMachineBindingID, out sStatus, out nResponseCode))
+                        if (StartInstallation_CheckProgressFromAgent(sTargetIP, sMachineBindingID, out sStatus, out nResponseCode))
                         {
                             if (sStatus.Length == 0)
                             {
-                                this.txtAgentResponse.Text = this.txtAgentResponse.Text + Environment.NewLine + sTargetID + ": " + sName + ">> Waiting for response...";
+                                this.txtAgentResponse.Text = this.txtAgentResponse.Text + Environment.NewLine + sServerName + ": " + sComputerName + ">> Waiting for response...";
                             }
                             else 
                             {
-                                this.txtAgentResponse.Text = this.txtAgentResponse.Text + Environment.NewLine + sTargetID + ": " + sName + " >> " + sStatus;
+                                this.txtAgentResponse.Text = this.txtAgentResponse.Text + Environment.NewLine + sServerName + ": " + sComputerName + " >> " + sStatus;
                             
                                 // The error state is not in the in-progress set, so this row is no
                                 // longer polled. It also stops ToAgent_SendMsgToInitiateBuildCopy
@@ -549,7 +549,7 @@ namespace Meltator
                                 {
                                     item.SubItems[LISTVIEW_SUBITEMS_STATUS].Text = INSTALLATION_STATUS_ERROR_REPORTED_BY_AGENT;
                                     item.SubItems[LISTVIEW_SUBITEMS_STATUSID].Text = INSTALLATION_STATUS_ERROR_REPORTED_BY_AGENT;
-                                    this.InstallationErrors.Add(new CompilationException(sName + ": " + sStatus, false));
+                                    this.InstallationErrors.Add(new CompilationException(sComputerName + ": " + sStatus, false));
                                     UpdateErrorNWarningCount();
                                     this.Refresh(); Application.DoEvents();
                                     item.ForeColor = Color.Maroon;
@@ -1108,8 +1108,8 @@ namespace Meltator
             string sItemID = "";
             ArrayList arrInitializedTargetList = new ArrayList();
             string sStatus = "";
-            bool LItemIntegrityFailed = false;
-            bool LItemIsNew = false;
+            bool LTargetUnavailable = false;
+            bool LItemUnchecked = false;
 
             try
             {
@@ -1119,12 +1119,12 @@ namespace Meltator
                     item = lvItem;
                     // A row whose target was not confirmed available, or that is unchecked, is
                     // never sent a start message.
-                    LItemIntegrityFailed = lvItem.SubItems[LISTVIEW_SUBITEMS_ISTARGETAVAILABLE].Text != TEXT_YES;                    
+                    LTargetUnavailable = lvItem.SubItems[LISTVIEW_SUBITEMS_ISTARGETAVAILABLE].Text != TEXT_YES;                    
                     sStatus = lvItem.SubItems[LISTVIEW_SUBITEMS_STATUSID].Text ?? "";
                     sTargetComputer = lvItem.SubItems[LISTVIEW_SUBITEMS_TARGETIP].Text ?? "";
-                    LItemIsNew = !lvItem.Checked;
+                    LItemUnchecked = !lvItem.Checked;
                     sItemID = ZHelperRoutines.NullObjToString(lvItem.Tag);
-                    if (!LItemIsNew && !LItemIntegrityFailed)
+                    if (!LItemUnchecked && !LTargetUnavailable)
                     {                        
                         if (sStatus == STATUSMSG_INITIATELOCALFILECOPY_VERIFICATION)
                         { arrInitializedTargetList.Add(sTargetComputer); }
@@ -1165,12 +1165,12 @@ namespace Meltator
                 {
                     if (this.m_UserRequestedToTerminateInstallation) { return false; }                    
                     item = lvItem;
-                    LItemIntegrityFailed = lvItem.SubItems[LISTVIEW_SUBITEMS_ISTARGETAVAILABLE].Text != TEXT_YES;                    
+                    LTargetUnavailable = lvItem.SubItems[LISTVIEW_SUBITEMS_ISTARGETAVAILABLE].Text != TEXT_YES;                    
                     sStatus = lvItem.SubItems[LISTVIEW_SUBITEMS_STATUSID].Text ?? "";
                     sTargetComputer = lvItem.SubItems[LISTVIEW_SUBITEMS_TARGETIP].Text ?? "";
-                    LItemIsNew = !lvItem.Checked;
+                    LItemUnchecked = !lvItem.Checked;
                     sItemID = ZHelperRoutines.NullObjToString(lvItem.Tag);
-                    if (!LItemIsNew && !LItemIntegrityFailed)
+                    if (!LItemUnchecked && !LTargetUnavailable)
                     {
                         // Second pass: a target already copying files or running server tasks
                         // counts as busy, so its other rows are not started until it leaves those

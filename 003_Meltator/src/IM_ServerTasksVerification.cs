@@ -93,11 +93,11 @@ namespace Meltator
 
             if (ConfigStore == null) { return; }
 
-            ArrayList loAppList = ConfigStore.ServersList;
+            ArrayList loServersList = ConfigStore.ServersList;
 
             // ServersList entries must expose Key and Value. Key becomes SelectedValue and is the
             // server id that GetSelectedServerInstance looks up.
-            cboServerList.DataSource = loAppList;
+            cboServerList.DataSource = loServersList;
             cboServerList.ValueMember = "Key";
             cboServerList.DisplayMember = "Value";
             // Selecting the first server raises SelectedIndexChanged, which fills the task list
@@ -430,7 +430,7 @@ namespace Meltator
         private void serverTaskProperties_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             string lcOldText;
-            string lcTextToChange;
+            string lcTaskTypePrefix;
             string lcNewText;
             string lcDelim = " (";
 
@@ -449,8 +449,8 @@ namespace Meltator
                     if (lvwServerTasks.SelectedItems.Count > 0)
                     {
                         lcOldText = lvwServerTasks.SelectedItems[0].Text;
-                        lcTextToChange = lcOldText.Substring(0, lcOldText.IndexOf(lcDelim));
-                        lcNewText = lcTextToChange + lcDelim + e.ChangedItem.Value.ToString() + ")";
+                        lcTaskTypePrefix = lcOldText.Substring(0, lcOldText.IndexOf(lcDelim));
+                        lcNewText = lcTaskTypePrefix + lcDelim + e.ChangedItem.Value.ToString() + ")";
                         lvwServerTasks.SelectedItems[0].Text = lcNewText;
                         OnServerTaskUpdate(ZHelperRoutines.NullObjToString(lvwServerTasks.SelectedItems[0].Tag), lcNewText);
                     }

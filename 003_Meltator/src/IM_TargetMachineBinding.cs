@@ -981,10 +981,10 @@ namespace Meltator
         {
             try
             {
-                string lsmessage = this.cboServerList.SelectedItem.ToString();
+                string lsServerName = this.cboServerList.SelectedItem.ToString();
                 DialogResult loRes = System.Windows.Forms.DialogResult.No;
 
-                loRes = MessageBox.Show("Bind selected item(s) with '" + lsmessage + "'?", "Please confirm...", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                loRes = MessageBox.Show("Bind selected item(s) with '" + lsServerName + "'?", "Please confirm...", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (loRes != System.Windows.Forms.DialogResult.Yes) { return; }
 
                 foreach (ListViewItem loListViewItem in this.lvwImportItemsList.Items)

@@ -207,7 +207,7 @@ namespace Meltator
         {
             // Create hashtable and pass it to event for next activity
             Hashtable ht = new Hashtable(1);
-            String personSID = "";
+            String solutionFilePath = "";
 
             //Prepare Solution Info
             SolutionData.SolutionInfoDataTable dtSol = new SolutionData.SolutionInfoDataTable();
@@ -228,10 +228,10 @@ namespace Meltator
             OnFormSubmitEvent(ActionRequestType.takeNewSolutionDetails, null, ht);
 
             //Keep last access item...
-            personSID = Path.Combine(txtDirectory.Text.Trim(), txtAppName.Text.Trim() + ".xml");
+            solutionFilePath = Path.Combine(txtDirectory.Text.Trim(), txtAppName.Text.Trim() + ".xml");
             // This runs only after the submit handler returns. If the handler throws, nothing is
             // recorded.
-            UserPrefrencesHelper.AddLastAccessedItem(LastAccessItemTypes.SolutionFile, personSID);
+            UserPrefrencesHelper.AddLastAccessedItem(LastAccessItemTypes.SolutionFile, solutionFilePath);
 
          }
         #endregion

@@ -34,9 +34,9 @@ namespace Meltator
 		private static void InitializeMe()
 		{
 			string ltLogFilePath="";
-			string[] lastKey= System.Configuration.ConfigurationSettings.AppSettings.AllKeys;
+			string[] allKeys= System.Configuration.ConfigurationSettings.AppSettings.AllKeys;
 			
-			foreach (string item in lastKey)
+			foreach (string item in allKeys)
 			{
 				// The key name is matched ignoring case. If more than one key matches, the last
 				// one wins.

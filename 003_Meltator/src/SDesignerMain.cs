@@ -1320,14 +1320,14 @@ namespace Meltator
         {
             string lsMessageCaption = "";
             string lsMessageDetail = "";
-            int liErrowCount = 0;
+            int liErrorCount = 0;
 
             // The order is compile, then update tables, then save, then package. A failure at any
             // step skips the rest, and only the compile step shows a message here.
-            liErrowCount = CompileSolution();
-            if (liErrowCount > 0)
+            liErrorCount = CompileSolution();
+            if (liErrorCount > 0)
             {
-                MessageBox.Show(liErrowCount.ToString() + " errors found during compilation. Please refer to Error List section for details.", "Build failed...");
+                MessageBox.Show(liErrorCount.ToString() + " errors found during compilation. Please refer to Error List section for details.", "Build failed...");
                 return;
             }
             else if (!Controller.ConfigStore.UpdateSolutionDataTables(null))

@@ -649,7 +649,7 @@ namespace Meltator {
             string whichServer = "";
             string whichTask = "";
             string whichScriptFullName = "";
-            string whichServerFolder = "";
+            string whichTargetFile = "";
 
             foreach (System.Collections.Hashtable oParameter in this.loScriptFiles) {
                 whichServer = oParameter[1].ToString();
@@ -661,8 +661,8 @@ namespace Meltator {
                 if (File.Exists(whichScriptFullName) && Directory.Exists(_rootFolderPath + "\\" + whichServer)) {
                     // The destination file name is the task ID, placed directly in the server
                     // folder. A second script for the same task ID would overwrite the first.
-                    whichServerFolder = _rootFolderPath + "\\" + whichServer + "\\" + whichTask;
-                    File.Copy(whichScriptFullName, whichServerFolder, true);
+                    whichTargetFile = _rootFolderPath + "\\" + whichServer + "\\" + whichTask;
+                    File.Copy(whichScriptFullName, whichTargetFile, true);
                 }
             }
         }
@@ -826,7 +826,7 @@ namespace Meltator {
             ConfigFileTask_Abstract oConfigTaskRow = null;
             ConfigFileTask_ConfigureElement oElementConfigurationRow = null;
             ConfigFileTask_ConfigureAttribute oAttributeConfigurationRow = null;
-            string configFileErrorMessage = "Configuration file error";
+            string configFileErrorGroup = "Configuration file error";
             bool blResult = false;
 
             foreach (string oKey in _server.ConfigSettings.innerList.Keys) {
@@ -838,12 +838,12 @@ namespace Meltator {
                 if (blResult) {
                     if (oConfigTaskRow.TargetNodeXPath.Trim().Length == 0) {
                         _exceptions.Add(new CompilationException("Target Node XPath value not provided for '"
-                            + oConfigTaskRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                            + oConfigTaskRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                     }
 
                     if (oConfigTaskRow.ExecutionBehavior.Trim().Length == 0) {
                         _exceptions.Add(new CompilationException("ExecutionBehavior property not configured for '"
-                            + oConfigTaskRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                            + oConfigTaskRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                     }
 
 
@@ -853,21 +853,21 @@ namespace Meltator {
                         if (oElementConfigurationRow.ExecutionBehavior == "Append Child Nodes") {
                             if (oElementConfigurationRow.ChildNodeXML.Trim().Length == 0) {
                                 _exceptions.Add(new CompilationException("ChildNodeXML property not configured for '"
-                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                             }
                         }
 
                         if (oElementConfigurationRow.ExecutionBehavior == "Insert New Element") {
                             if (oElementConfigurationRow.NewElementXML.Trim().Length == 0) {
                                 _exceptions.Add(new CompilationException("NewElementXML property not configured for '"
-                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                             }
                         }
 
                         if (oElementConfigurationRow.ExecutionBehavior == "Replace Self") {
                             if (oElementConfigurationRow.UpdatedXML.Trim().Length == 0) {
                                 _exceptions.Add(new CompilationException("UpdatedXML property not configured for '"
-                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                                    + oElementConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                             }
                         }
 
@@ -877,7 +877,7 @@ namespace Meltator {
 
                         if (oAttributeConfigurationRow.AttributeName.Trim().Length == 0) {
                             _exceptions.Add(new CompilationException("Attribute name not provided for '"
-                                + oAttributeConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorMessage));
+                                + oAttributeConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.", configFileErrorGroup));
                         }
 
                         if ((oAttributeConfigurationRow.ExecutionBehavior == "Create Attribute") ||
@@ -886,7 +886,7 @@ namespace Meltator {
                             if (oAttributeConfigurationRow.AttributeValue.Trim().Length == 0) {
                                 _exceptions.Add(new CompilationException("Attribute value is empty for '"
                                     + oAttributeConfigurationRow.TaskTypeDesc + "' task in '" + _server.ServerName + "' server.",
-                                    configFileErrorMessage, false));
+                                    configFileErrorGroup, false));
                             }
                         }
                     }

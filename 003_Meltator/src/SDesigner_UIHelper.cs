@@ -223,22 +223,22 @@ namespace Meltator
         /// <returns></returns>
         private bool LoadSolution()
         {
-            string lo_returnResult = "";
+            string ls_solutionFilePath = "";
             try
             {
                 // An empty result means no file was chosen. In that case nothing is unloaded and
                 // false is returned.
-                lo_returnResult = ZHelperRoutines.AskUserForFilePath("Solution files (*.xml)|*.xml|All files (*.*)|*.*");
+                ls_solutionFilePath = ZHelperRoutines.AskUserForFilePath("Solution files (*.xml)|*.xml|All files (*.*)|*.*");
 
-                if (lo_returnResult.Length > 0)
+                if (ls_solutionFilePath.Length > 0)
                 {
                     Hashtable lo_ActionData = new Hashtable(1);
                     // The chosen path goes to the openSolution listener under key "1". The
                     // listener reads it by that key.
-                    lo_ActionData.Add("1", lo_returnResult);
+                    lo_ActionData.Add("1", ls_solutionFilePath);
 
                     UserPrefrencesHelper.AddLastAccessedItem(LastAccessItemTypes.SolutionFile,
-                                                             lo_returnResult);
+                                                             ls_solutionFilePath);
 
                     /// remove Wizard panels from display
                     UnloadControlsFromHost(lo_SDesignerMain.HostControlSmaller);

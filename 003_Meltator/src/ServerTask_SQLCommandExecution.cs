@@ -334,7 +334,7 @@ namespace Meltator
         public override bool Execute(Hashtable _data, out Exception _exception)
         {
             SQLHelperSMO loHelperSMO = null;
-            bool lbSQLCommandQueryResult = false;
+            bool lbParseOnly = false;
             bool lbSucceeded = true;
             int lnCmdResultCount = 0;
             // An out parameter must be assigned on every path, including the early return for
@@ -354,7 +354,7 @@ namespace Meltator
                 // and the task fails through the catch.
                 if (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode))
                 {
-                    lbSQLCommandQueryResult =(bool) _data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
+                    lbParseOnly =(bool) _data[GlobalTypes.ZP_TaskExecutionDataElement_ParsingMode];
                 }
 
                 // The cast throws InvalidCastException if key 5 holds another type; the catch
@@ -364,9 +364,9 @@ namespace Meltator
                 // Key 6 decides which helper overload runs: when true, the query form runs and
                 // lnCmdResultCount stays 0, so the trace line always reports 0 records; when false
                 // or absent, the row-count form fills lnCmdResultCount.
-                if (lbSQLCommandQueryResult)
+                if (lbParseOnly)
                 {
-                    lbSucceeded = loHelperSMO.ExecuteCommand(SQLCommandText, out _exception, lbSQLCommandQueryResult);
+                    lbSucceeded = loHelperSMO.ExecuteCommand(SQLCommandText, out _exception, lbParseOnly);
                 }
                 else
                 {

@@ -421,7 +421,7 @@ namespace Meltator
             DirectoryEntry loWebSite = null;
             DirectoryEntry loVirtualDir = null;
             DirectoryEntries loDirColl = null;
-            bool break_after_abort = false;
+            bool lbLoggingEnabled = false;
             string parent_site_name = "";
             string vdpath = "";
             long lnIIsIdentificationNo = 0;
@@ -433,7 +433,7 @@ namespace Meltator
                 // throw. When it is true, failures are logged as well as returned through
                 // _exception.
                 if ((_data != null) && (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled)))
-                    break_after_abort = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
+                    lbLoggingEnabled = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 parent_site_name = ParentSiteName.Trim();
 
@@ -443,7 +443,7 @@ namespace Meltator
                 if (loWebSite == null)
                 {
                     _exception = new Exception("Failed to create Virtual directory '" + this.Alias + "' becasue Parent web site '" + parent_site_name + "' not found");
-                    if (break_after_abort)
+                    if (lbLoggingEnabled)
                         ZHelperRoutines.LogException(_exception);
                     return false;
                 }
@@ -561,7 +561,7 @@ namespace Meltator
             catch (Exception ex)
             {
                 _exception = ex;
-                if (break_after_abort)
+                if (lbLoggingEnabled)
                     ZHelperRoutines.LogException(_exception);
                 return false;
             }
@@ -579,7 +579,7 @@ namespace Meltator
             DirectoryEntry loWebSite = null;
             DirectoryEntry loVirtualDir = null;
             DirectoryEntries loDirColl = null;
-            bool break_after_abort = false;
+            bool lbLoggingEnabled = false;
             string parent_site_name = "";
             string vdpath = "";
             bool lbVDirCreated = false;
@@ -591,14 +591,14 @@ namespace Meltator
                 // Key 0 of _data, when present, must hold a bool. It decides whether failures are
                 // also logged, besides being returned through _exception.
                 if ((_data != null) && (_data.ContainsKey(GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled)))
-                    break_after_abort = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
+                    lbLoggingEnabled = (bool)_data[GlobalTypes.ZP_TaskExecutionDataElement_LoggingEnabled];
 
                 parent_site_name = ParentSiteName.Trim();
                 loVirtualDir = ZHelperRoutines.FindVirtualDir(ZHelperRoutines.ZP_IIS_LOCALHOST, parent_site_name, Alias);
                 if (loVirtualDir == null && !(_createVDirIfNotExist))
                 {
                     _exception = new Exception("Failed to locate & configure Virtual directory: '" + Alias + "'");
-                    if (break_after_abort)
+                    if (lbLoggingEnabled)
                         ZHelperRoutines.LogException(_exception);
                     return false;
                 }
@@ -614,7 +614,7 @@ namespace Meltator
                         if (loWebSite == null)
                         {
                             _exception = new Exception("Failed to configure Virtual directory '" + Alias + "' becasue Parent web site '" + parent_site_name + "' not found");
-                            if (break_after_abort)
+                            if (lbLoggingEnabled)
                                 ZHelperRoutines.LogException(_exception);
                             return false;
                         }
@@ -729,7 +729,7 @@ namespace Meltator
             catch (Exception ex)
             {
                 _exception = ex;
-                if (break_after_abort)
+                if (lbLoggingEnabled)
                     ZHelperRoutines.LogException(_exception);
                 return false;
             }

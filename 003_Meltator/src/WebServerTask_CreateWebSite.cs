@@ -427,33 +427,33 @@ namespace Meltator
         public override bool Execute(Hashtable _data, out System.Exception _exception)
         {
             bool lbResult = true;
-            DirectoryEntry deWebSiteToCreate = null;
+            DirectoryEntry deExistingWebSite = null;
             _exception = null;
             try
             {
                 //checking/finding whether web with the description provided already exists on the target machine
-                deWebSiteToCreate = ZHelperRoutines.FindWebSite(ZHelperRoutines.ZP_IIS_LOCALHOST, "ServerComment", Description);
+                deExistingWebSite = ZHelperRoutines.FindWebSite(ZHelperRoutines.ZP_IIS_LOCALHOST, "ServerComment", Description);
 
                 //not continue if optionally only operation is defined to be Create else creates the new website
                 if (ExecutionBehavior == "Create if not exists")
                 {
                     // A create-only task whose site already exists counts as a success. Nothing on
                     // the existing site is changed.
-                    if (deWebSiteToCreate == null)
+                    if (deExistingWebSite == null)
                         return CreateWebSite(_data, out _exception);
                     else
                         return true;
                 }
                 else if (ExecutionBehavior == "Create if not exists else update settings")
                 {
-                    if (deWebSiteToCreate == null)
+                    if (deExistingWebSite == null)
                         return CreateWebSite(_data, out _exception);
                     else
-                        return UpdateWebSite(ref deWebSiteToCreate, _data, out _exception);
+                        return UpdateWebSite(ref deExistingWebSite, _data, out _exception);
                 }
                 else if (ExecutionBehavior == "Update if exists")
                 {
-                    if (deWebSiteToCreate == null)
+                    if (deExistingWebSite == null)
                     {
                         // This log entry is written whatever the logging flag in _data says. The
                         // _exception parameter stays null in this case.
@@ -461,7 +461,7 @@ namespace Meltator
                         return false;
                     }
                     else
-                        return UpdateWebSite(ref deWebSiteToCreate, _data, out _exception);
+                        return UpdateWebSite(ref deExistingWebSite, _data, out _exception);
                 }
             }
             catch (Exception ex)
@@ -473,7 +473,7 @@ namespace Meltator
             {
                 // Only the local reference is cleared here. The entry returned by FindWebSite is
                 // not disposed at this point.
-                deWebSiteToCreate = null;
+                deExistingWebSite = null;
             }
             return lbResult;
         }

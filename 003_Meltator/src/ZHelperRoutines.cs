@@ -1424,7 +1424,7 @@ namespace Meltator
             // Returns the highest numeric web site id plus one, for example ids 1 and 3 give 4.
             // Returns 0 when there are no sites, and also when any site name is not numeric or the
             // metabase cannot be read.
-            long _minID = 0;
+            long _nextID = 0;
             long _IDToTest=0;
             try
             {
@@ -1439,12 +1439,12 @@ namespace Meltator
                     if (_entry.SchemaClassName.ToLower() == IH_TEXT_IISWEBSERVER_L)
                     {
                         _IDToTest = Convert.ToInt64(_entry.Name);
-                        if (_IDToTest >= _minID)
-                            _minID = _IDToTest +1;
+                        if (_IDToTest >= _nextID)
+                            _nextID = _IDToTest +1;
                     }
                 }
 
-                return _minID;
+                return _nextID;
 
             }
             catch
@@ -1645,7 +1645,7 @@ namespace Meltator
 
         internal static DirectoryEntry FindAppPool(string _webServerName, string _poolName)
         {
-            DirectoryEntry websiteEntry = null;
+            DirectoryEntry appPoolEntry = null;
 
 
             DirectoryEntry deAppPools = null;
@@ -1697,7 +1697,7 @@ namespace Meltator
                         {
                             // A fresh entry is built from the path, so the caller gets an object
                             // that is independent of the collection being enumerated.
-                            websiteEntry = new DirectoryEntry(_metabasePath + "/" + _entry.Name);
+                            appPoolEntry = new DirectoryEntry(_metabasePath + "/" + _entry.Name);
                             break;
                         }
                     }
@@ -1714,7 +1714,7 @@ namespace Meltator
                 deAppPools = null;
             }
 
-            return websiteEntry;
+            return appPoolEntry;
 
         }
 

@@ -371,7 +371,7 @@ namespace Meltator
             ZPFolder loFolder = null;
             ZPFile loFile = null;
             bool loOverAllStatus = true;
-            bool lOverAllStatus = false;
+            bool lbAssemblyVerified = false;
 
             if (!Folders.innerList.ContainsKey("$GAC$"))
             {
@@ -401,8 +401,8 @@ namespace Meltator
                 lsignedStrongName = false;
                 lnameFlag = false;
                 lverFlag = false;
-                lOverAllStatus = ZHelperRoutines.ValidateAssemblyIntegrity(loFile.FullPath, out lsignedStrongName, out lnameFlag, out lverFlag, ref _assemblyRuntimeVersion);
-                if (!lOverAllStatus)
+                lbAssemblyVerified = ZHelperRoutines.ValidateAssemblyIntegrity(loFile.FullPath, out lsignedStrongName, out lnameFlag, out lverFlag, ref _assemblyRuntimeVersion);
+                if (!lbAssemblyVerified)
                 {
                     _exception.Add(new CompilationException("The Assembly '" + loFile.FullPath + "' could not be verified. Please ensure it is a Strong Name Assembly and meet all preconditions to install in Assembly Cache.", _contentGroup, true));
                 }
@@ -424,7 +424,7 @@ namespace Meltator
                 // The status stays true only while every file so far was verified, signed,
                 // correctly named and versioned. Once it is false it stays false.
                 if (loOverAllStatus)
-                    loOverAllStatus = (!lOverAllStatus || !lsignedStrongName || !lnameFlag ? false : lverFlag);
+                    loOverAllStatus = (!lbAssemblyVerified || !lsignedStrongName || !lnameFlag ? false : lverFlag);
 
 
             }
