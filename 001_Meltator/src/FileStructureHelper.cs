@@ -1249,9 +1249,8 @@ namespace Meltator
 
 		private string BuildCommandMsg(NetHelper.SocketHelper.SocketTalkRequestType _requestCommand, string _textData_1, string _textData_2)
 		{
-			char[]	separator			= new char[] {'?'}; 
 			string	returnStr			= "";
-			string  itemsSeparatoreStr	=  new string(separator); // "?"
+			string  itemsSeparatoreStr	=  "?";
 
 
 			try
@@ -1269,10 +1268,9 @@ namespace Meltator
 
 		private string BuildCommandMsg(string _textData)
 		{
-			char[]	separator			= new char[] {'?'}; 
 			NetHelper.SocketHelper.SocketTalkRequestType _requestCommand = NetHelper.SocketHelper.SocketTalkRequestType.Generic;
 			string	returnStr			= "";
-			string  itemsSeparatoreStr	=  new string(separator); // "?"
+			string  itemsSeparatoreStr	=  "?";
 
 
 			try

@@ -141,8 +141,7 @@ namespace Meltator
 			// e.g. "*%#__1029_plm*" + code + "?" + machine id + "?" + text. A '?' inside either
 			// field shifts the fields for whoever splits the string.
 			string ls_Message = "";
-			char[] delimiter = new char[]{'?'};
-			string ls_delimiter = new string(delimiter);
+			string ls_delimiter = "?";
 
 			try
 			{
@@ -169,8 +168,7 @@ namespace Meltator
 			// PublishProgressMessage and the first field is always this machine's binding id.
 			SocketHelper.SocketTalkRequestType loCommand = SocketHelper.SocketTalkRequestType.PublishProgressMessage;
 			string ls_Message = "";
-			char[] delimiter = new char[]{'?'};
-			string ls_delimiter = new string(delimiter);
+			string ls_delimiter = "?";
 
 			try
 			{

@@ -200,7 +200,6 @@ namespace Meltator
             {
                 ServerTask_Abstract loTaskAbstract = null;
                 int lnExecutionOrder = 0;
-                int lnThreadIDCommitted = 0;
                 try
                 {
                     lnExecutionOrder = 0;
@@ -213,8 +212,7 @@ namespace Meltator
                         }
                     }
                     lnExecutionOrder = lnExecutionOrder + 1;
-                    lnThreadIDCommitted = lnExecutionOrder;
-                    return lnThreadIDCommitted;
+                    return lnExecutionOrder;
                 }
                 catch (Exception)
                 {

@@ -604,10 +604,8 @@ namespace Meltator
         {
             get
             {
-                string lcResult = "";
                 // Resource item 10 matches the TaskType code 10 that Add uses for element tasks.
-                lcResult = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ConfigFilesTasks, 10);
-                return (lcResult);
+                return ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ConfigFilesTasks, 10);
             }
         }
 
@@ -1074,10 +1072,8 @@ namespace Meltator
         {
             get
             {
-                string lcResult = "";
                 // Resource item 11 matches the TaskType code 11 that Add uses for attribute tasks.
-                lcResult = ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ConfigFilesTasks, 11);
-                return (lcResult);
+                return ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.ConfigFilesTasks, 11);
             }
         }
 

@@ -57,8 +57,7 @@ namespace Meltator {
                 // The ID is the name and version joined by one space and trimmed. "Payroll" with
                 // "2.1" gives "Payroll 2.1", "Payroll" with an empty version gives "Payroll", and
                 // two empty parts give an empty ID.
-                string tSolutionID = SolutionName + " " + SolutionVersion; 
-                return tSolutionID.Trim();
+                return (SolutionName + " " + SolutionVersion).Trim();
             }
         }
 

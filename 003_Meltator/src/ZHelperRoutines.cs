@@ -41,8 +41,7 @@ namespace Meltator
         /// </summary>
         public static string Get_TextItem(ZP_ResourceGroups _groupName, int _itemIndex)
         {
-            ZResManager rm = ZResManager.Instance;
-            return rm.Get_TextItem(_groupName, _itemIndex);
+            return ZResManager.Instance.Get_TextItem(_groupName, _itemIndex);
         }
 
 
