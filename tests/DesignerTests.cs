@@ -306,7 +306,7 @@ namespace Meltator.Tests
 			System.Configuration.Configuration config = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
 			string repo = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(DesignerTests).Assembly.CodeBase).LocalPath), "..", "..", "..", ".."));
 			config.AppSettings.Settings.Remove("CustomActionTemplatePath");
-			config.AppSettings.Settings.Add("CustomActionTemplatePath", Path.Combine(repo, "003_Meltator", "src", "CustomActionTemplates.xml"));
+			config.AppSettings.Settings.Add("CustomActionTemplatePath", Path.Combine(repo, "Meltator", "src", "CustomActionTemplates.xml"));
 		}
 
 		/// <summary>Puts a folder with files (written to the temp folder) into a server's structure.</summary>
