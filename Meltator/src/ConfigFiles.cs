@@ -268,14 +268,14 @@ namespace Meltator
         {
             ZPFile loFile = null;
             ConfigFileTask_Abstract loTaskItem = null;
-            ConfigFileTask_Abstract loTaskItem01 = null;
+            ConfigFileTask_Abstract loCandidateTask = null;
             XmlDocument loXMLDoc = null;
             XPathNavigator loDocNavigator = null;
             ArrayList loUniqueFileIDs = new ArrayList();
             Exception loErr = null;
             FileInfo loFInfo = null;
             bool lbResult = true;
-            int i = 0;
+            int lnMaxOrder = 0;
             bool lbTrace = false;
             string ltBackupFolder = "";
 
@@ -291,16 +291,16 @@ namespace Meltator
                 }
 
                 // Find MaxExecutionOrder
-                i = 0;
+                lnMaxOrder = 0;
                 // One pass does two jobs. It finds the highest ExecutionOrder, which is the upper
                 // bound of the loop below, and it collects each FileID once. For example, tasks
-                // with orders 1, 2 and 5 on files A and B give i = 5 and the list {A, B}.
+                // with orders 1, 2 and 5 on files A and B give lnMaxOrder = 5 and the list {A, B}.
                 foreach (string ltKey01 in this.innerList.Keys)
                 {
                     loTaskItem = (ConfigFileTask_Abstract)this.innerList[ltKey01];
-                    if (loTaskItem.ExecutionOrder > i)
+                    if (loTaskItem.ExecutionOrder > lnMaxOrder)
                     {
-                        i = loTaskItem.ExecutionOrder;
+                        lnMaxOrder = loTaskItem.ExecutionOrder;
                     }
                     if (!(loUniqueFileIDs.Contains(loTaskItem.FileID)))
                     {
@@ -377,31 +377,31 @@ namespace Meltator
                         loDocNavigator = loXMLDoc.CreateNavigator();
 
                         // 2. execute tasks
-                        for (int i01 = 1; i01 <= i; i01++)
+                        for (int lnOrder = 1; lnOrder <= lnMaxOrder; lnOrder++)
                         {
                             // find the task based on order number
                             loTaskItem = null;
-                            loTaskItem01 = null;
+                            loCandidateTask = null;
                             // For each order number, only the first task found that matches the
                             // order, is not excluded and targets this file is run. Hashtable
                             // enumeration order is not defined, so ExecutionOrder has to be unique
                             // within a file, or the other tasks with that number do not run.
                             foreach (string ltKey02 in innerList.Keys)
                             {
-                                loTaskItem01 = (ConfigFileTask_Abstract)innerList[ltKey02];
-                                if (loTaskItem01.ExecutionOrder == i01)
+                                loCandidateTask = (ConfigFileTask_Abstract)innerList[ltKey02];
+                                if (loCandidateTask.ExecutionOrder == lnOrder)
                                 {
-                                    if (loTaskItem01.ExcludeItemExecution == false)
+                                    if (loCandidateTask.ExcludeItemExecution == false)
                                     {
-                                        if (loTaskItem01.FileID == loFile.ID)
+                                        if (loCandidateTask.FileID == loFile.ID)
                                         {
-                                            loTaskItem = loTaskItem01;
+                                            loTaskItem = loCandidateTask;
                                             break;
                                         }
                                     }
                                 }
                             }
-                            loTaskItem01 = null;
+                            loCandidateTask = null;
 
                             if (loTaskItem != null)
                             {

@@ -91,16 +91,16 @@ namespace Meltator
 
                 cboWebServerTasks.Items.Clear();
 
-                ArrayList l = new ArrayList();
-                l.Add( new ZPItemWithKeyValue(WebServerTasks.CreateWebSite.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks,1)));
-                l.Add(new ZPItemWithKeyValue(WebServerTasks.CreateVirtualDir.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 2)));
-                l.Add(new ZPItemWithKeyValue(WebServerTasks.CreateAppPool.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 3)));
-                l.Add(new ZPItemWithKeyValue(WebServerTasks.ScriptExecution.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 5)));
+                ArrayList lTaskTypes = new ArrayList();
+                lTaskTypes.Add( new ZPItemWithKeyValue(WebServerTasks.CreateWebSite.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks,1)));
+                lTaskTypes.Add(new ZPItemWithKeyValue(WebServerTasks.CreateVirtualDir.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 2)));
+                lTaskTypes.Add(new ZPItemWithKeyValue(WebServerTasks.CreateAppPool.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 3)));
+                lTaskTypes.Add(new ZPItemWithKeyValue(WebServerTasks.ScriptExecution.ToString(), ZHelperRoutines.Get_TextItem(ZP_ResourceGroups.WebServerTasks, 5)));
 
                 // Each entry's Key is the WebServerTasks enum name, and AddItemToTaskList compares
                 // SelectedValue against those names as strings. Binding the DataSource replaces
                 // the designer's placeholder items.
-                cboWebServerTasks.DataSource = l;
+                cboWebServerTasks.DataSource = lTaskTypes;
                 cboWebServerTasks.DisplayMember = "Value";
                 cboWebServerTasks.ValueMember = "Key";
 
@@ -296,7 +296,7 @@ namespace Meltator
             string lselectedtask = "";
             int ltaskorder = 0;
             ServerTask_Abstract ltask = null;
-            ServerTask_Abstract ltask2 = null;
+            ServerTask_Abstract lAdjacentTask = null;
 
 
             try
@@ -312,21 +312,21 @@ namespace Meltator
                 ltask = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
 
                 lselectedtask = TaskList.Items[lselectedindex - 1].Tag.ToString();
-                ltask2 = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
+                lAdjacentTask = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
 
-                if (ltask2 == null || ltask == null) { return; }
+                if (lAdjacentTask == null || ltask == null) { return; }
 
                 //Swap the execution order between these two tasks
                 ltaskorder = ltask.ExecutionOrder;
                 // For example, orders 2 and 3 become 3 and 2.
-                ltask.ExecutionOrder = ltask2.ExecutionOrder;
-                ltask2.ExecutionOrder = ltaskorder;
+                ltask.ExecutionOrder = lAdjacentTask.ExecutionOrder;
+                lAdjacentTask.ExecutionOrder = ltaskorder;
 
                 // The sub-item text must be updated before sorting, since the sorter reads column
                 // 1 from the list, not from the task objects. Without this the rows would not
                 // move.
                 TaskList.Items[lselectedindex].SubItems[1].Text = ltask.ExecutionOrder.ToString();
-                TaskList.Items[lselectedindex - 1].SubItems[1].Text = ltask2.ExecutionOrder.ToString();
+                TaskList.Items[lselectedindex - 1].SubItems[1].Text = lAdjacentTask.ExecutionOrder.ToString();
 
                 //Set sorting on
                 SortTaskList(1, SortOrder.Ascending);
@@ -336,7 +336,7 @@ namespace Meltator
             finally
             {
                 ltask = null;
-                ltask2 = null;
+                lAdjacentTask = null;
             }
         }
 
@@ -346,7 +346,7 @@ namespace Meltator
             string lselectedtask = "";
             int ltaskorder = 0;
             ServerTask_Abstract ltask = null;
-            ServerTask_Abstract ltask2 = null;
+            ServerTask_Abstract lAdjacentTask = null;
 
             try
             {
@@ -359,17 +359,17 @@ namespace Meltator
                 ltask = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
 
                 lselectedtask = TaskList.Items[lselectedindex + 1].Tag.ToString();
-                ltask2 = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
+                lAdjacentTask = (ServerTask_Abstract)WebServerConfiguration.Tasks.Item(lselectedtask);
 
-                if (ltask2 == null && ltask == null) { return; }
+                if (lAdjacentTask == null && ltask == null) { return; }
 
                 //Swap the execution order between these two tasks
                 ltaskorder = ltask.ExecutionOrder;
-                ltask.ExecutionOrder = ltask2.ExecutionOrder;
-                ltask2.ExecutionOrder = ltaskorder;
+                ltask.ExecutionOrder = lAdjacentTask.ExecutionOrder;
+                lAdjacentTask.ExecutionOrder = ltaskorder;
 
                 TaskList.Items[lselectedindex].SubItems[1].Text = ltask.ExecutionOrder.ToString();
-                TaskList.Items[lselectedindex + 1].SubItems[1].Text = ltask2.ExecutionOrder.ToString();
+                TaskList.Items[lselectedindex + 1].SubItems[1].Text = lAdjacentTask.ExecutionOrder.ToString();
 
                 //Set sorting on
                 SortTaskList(1, SortOrder.Ascending);
@@ -379,7 +379,7 @@ namespace Meltator
             finally
             {
                 ltask = null;
-                ltask2 = null;
+                lAdjacentTask = null;
             }
         }
 
@@ -611,9 +611,9 @@ namespace Meltator
                 // The file manager receives the trimmed name currently in the box, which may not
                 // yet be stored in the configuration, and the configuration's FileStructure
                 // object. It is shown modally, owned by this control.
-                FileManager lfichostform = new FileManager("", txtServerName.Text.Trim());
-                lfichostform.FileStructure = WebServerConfiguration.FileStructure;
-                lfichostform.ShowDialog(this);
+                FileManager lFileManagerForm = new FileManager("", txtServerName.Text.Trim());
+                lFileManagerForm.FileStructure = WebServerConfiguration.FileStructure;
+                lFileManagerForm.ShowDialog(this);
             }
             catch (Exception)
             { }

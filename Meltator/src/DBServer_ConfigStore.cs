@@ -733,55 +733,55 @@ namespace Meltator
 
         public void Add(SolutionData.ServerTaskRow _dataRow)
         {
-            ServerTask_SQLCommandExecution loT = null;
-            ServerTask_SQLScriptExecution loJ = null;
-            ServerTask_ScriptExecution loK = null;
+            ServerTask_SQLCommandExecution loSQLCommandTask = null;
+            ServerTask_SQLScriptExecution loSQLScriptTask = null;
+            ServerTask_ScriptExecution loScriptTask = null;
 
             // Rows of any other TaskType are ignored. A TaskID already in the list makes
             // Hashtable.Add throw.
             if (_dataRow.TaskType == (int)DBServerTasks.SQLCommandExecution)
             {
-                loT = new ServerTask_SQLCommandExecution(_dataRow.TaskID);
+                loSQLCommandTask = new ServerTask_SQLCommandExecution(_dataRow.TaskID);
 
-                loT.CommandID = _dataRow.CommandID;
-                loT.LookupColumn = _dataRow.SuccessCriteria_ValidateColName;
-                loT.LookupColumnValue = _dataRow.SuccessCriteria_ValidateColValue;
-                loT.ResultSetCount = _dataRow.SuccessCriteria_ResultSetCount;
-                loT.ExecutionOrder = _dataRow.ExecutionOrder;
-                loT.SQLCommandText = _dataRow.CommandText;
-                loT.TerminateAllTasksOnFailure = _dataRow.HaltAllFollowingTasksOnFailure;
-                loT.TerminateSQLTasksOnFailure = _dataRow.HaltFollowingSQLTasksOnFailure;
-                loT.ValidateResultset = _dataRow.ValidateResponse;
-                loT.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
-                loT.ParseSQLBeforeExecution = _dataRow.ParseBeforeExecution;
-                loList.Add(_dataRow.TaskID, loT);
+                loSQLCommandTask.CommandID = _dataRow.CommandID;
+                loSQLCommandTask.LookupColumn = _dataRow.SuccessCriteria_ValidateColName;
+                loSQLCommandTask.LookupColumnValue = _dataRow.SuccessCriteria_ValidateColValue;
+                loSQLCommandTask.ResultSetCount = _dataRow.SuccessCriteria_ResultSetCount;
+                loSQLCommandTask.ExecutionOrder = _dataRow.ExecutionOrder;
+                loSQLCommandTask.SQLCommandText = _dataRow.CommandText;
+                loSQLCommandTask.TerminateAllTasksOnFailure = _dataRow.HaltAllFollowingTasksOnFailure;
+                loSQLCommandTask.TerminateSQLTasksOnFailure = _dataRow.HaltFollowingSQLTasksOnFailure;
+                loSQLCommandTask.ValidateResultset = _dataRow.ValidateResponse;
+                loSQLCommandTask.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
+                loSQLCommandTask.ParseSQLBeforeExecution = _dataRow.ParseBeforeExecution;
+                loList.Add(_dataRow.TaskID, loSQLCommandTask);
             }
             else if (_dataRow.TaskType == (int)DBServerTasks.SQLScriptExecution)
             {
-                loJ = new ServerTask_SQLScriptExecution(_dataRow.TaskID);
+                loSQLScriptTask = new ServerTask_SQLScriptExecution(_dataRow.TaskID);
 
-                loJ.ExecutionOrder = _dataRow.ExecutionOrder;
-                loJ.ScriptFilePath = _dataRow.ScriptFilePath;
-                loJ.ScriptID = _dataRow.ScriptID;
-                loJ.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
-                loJ.ContinueOnError = _dataRow.ContinueOnError;
-                loJ.ParseSQLBeforeExecution = _dataRow.ParseBeforeExecution;
-                loList.Add(_dataRow.TaskID, loJ);
+                loSQLScriptTask.ExecutionOrder = _dataRow.ExecutionOrder;
+                loSQLScriptTask.ScriptFilePath = _dataRow.ScriptFilePath;
+                loSQLScriptTask.ScriptID = _dataRow.ScriptID;
+                loSQLScriptTask.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
+                loSQLScriptTask.ContinueOnError = _dataRow.ContinueOnError;
+                loSQLScriptTask.ParseSQLBeforeExecution = _dataRow.ParseBeforeExecution;
+                loList.Add(_dataRow.TaskID, loSQLScriptTask);
             }
             else if (_dataRow.TaskType == (int)DBServerTasks.WindowsScriptExecution)
             {
-                loK = new ServerTask_ScriptExecution(_dataRow.TaskID);
+                loScriptTask = new ServerTask_ScriptExecution(_dataRow.TaskID);
 
-                loK.ExecutionOrder = _dataRow.ExecutionOrder;
-                loK.ScriptID = _dataRow.ScriptID;
-                loK.ScriptingEngine = _dataRow.ScriptingEngine;
-                loK.ScriptFilePath = _dataRow.ScriptFilePath;
-                loK.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
-                loList.Add(_dataRow.TaskID, loK);
+                loScriptTask.ExecutionOrder = _dataRow.ExecutionOrder;
+                loScriptTask.ScriptID = _dataRow.ScriptID;
+                loScriptTask.ScriptingEngine = _dataRow.ScriptingEngine;
+                loScriptTask.ScriptFilePath = _dataRow.ScriptFilePath;
+                loScriptTask.ExcludeItemExecution = _dataRow.ExcludeItemExecution;
+                loList.Add(_dataRow.TaskID, loScriptTask);
             }
-            loT = null;
-            loJ = null;
-            loK = null;
+            loSQLCommandTask = null;
+            loSQLScriptTask = null;
+            loScriptTask = null;
         }
 
         #endregion Class Properties

@@ -89,11 +89,11 @@ namespace Meltator
 		/// <returns>Devuelve la información almacenada de acuerdo al _key</returns>
 		private string GetAppSetting_String(string _key)
 		{
-			object atv = null;
+			object settingValue = null;
 
 			try {
-				atv = ZHelperRoutines.NullObjToString(ConfigurationManager.AppSettings[_key]);
-				return atv.ToString();
+				settingValue = ZHelperRoutines.NullObjToString(ConfigurationManager.AppSettings[_key]);
+				return settingValue.ToString();
 			} catch (Exception err) {
 				return "";
 			}
@@ -105,12 +105,12 @@ namespace Meltator
 		/// <returns>Devuelve la información almacenada de acuerdo al _key y _defaultValue</returns>
 		private string GetAppSetting_String(string _key, string _defaultValue)
 		{
-			object atv = null;
+			object settingValue = null;
 
 			try {
-				atv = ConfigurationManager.AppSettings[_key];
-				if (atv != null && atv.ToString().Length > 0) {
-					return atv.ToString();
+				settingValue = ConfigurationManager.AppSettings[_key];
+				if (settingValue != null && settingValue.ToString().Length > 0) {
+					return settingValue.ToString();
 				}
 				return _defaultValue;
 			} catch (Exception err) {
@@ -124,11 +124,11 @@ namespace Meltator
 		/// <returns>Devuelve la información almacenada de acuerdo al _key</returns>
 		private int GetAppSetting_Int32(string _key)
 		{
-			object atv = null;
+			object settingValue = null;
 
 			try {
-				atv = ConfigurationManager.AppSettings[_key];
-				return Convert.ToInt32(atv);
+				settingValue = ConfigurationManager.AppSettings[_key];
+				return Convert.ToInt32(settingValue);
 			} catch (Exception err) {
 				return 0;
 			}
@@ -140,13 +140,13 @@ namespace Meltator
 		/// <returns>Devuelve la información almacenada de acuerdo al _key y _defaultValue</returns>
 		private int GetAppSetting_Int32(string _key, int _defaultValue)
 		{
-			object atv = null;
+			object settingValue = null;
 			int v = 0;
 
 			try {
-				atv = ConfigurationManager.AppSettings[_key];
-				if (atv != null) {
-					v = Convert.ToInt32(atv);
+				settingValue = ConfigurationManager.AppSettings[_key];
+				if (settingValue != null) {
+					v = Convert.ToInt32(settingValue);
 				} else {
 					v = _defaultValue;
 				}
@@ -165,15 +165,15 @@ namespace Meltator
 		/// <returns>Devuelve la información almacenada de acuerdo al _key y _defaultValue</returns>
 		private bool GetAppSetting_Boolean(string _key, bool _defaultValue)
 		{
-			object atv = null;
-			bool atvValue = false;
+			object settingValue = null;
+			bool flagValue = false;
 
 			try {
-				atv = ConfigurationManager.AppSettings[_key];
-				if (atv != null) {
-					atvValue = Convert.ToBoolean(atv);
+				settingValue = ConfigurationManager.AppSettings[_key];
+				if (settingValue != null) {
+					flagValue = Convert.ToBoolean(settingValue);
 				}
-				return atvValue;
+				return flagValue;
 			} catch (Exception err) {
 				return _defaultValue;
 			}
@@ -362,9 +362,9 @@ namespace Meltator
 					return null;
 				}
 
-				EnvironmentSettings_Folder tmp = new EnvironmentSettings_Folder(_rootFolderId, _rootFolderPath);
-				List.Add(tmp);
-				return tmp;
+				EnvironmentSettings_Folder folder = new EnvironmentSettings_Folder(_rootFolderId, _rootFolderPath);
+				List.Add(folder);
+				return folder;
 			} catch (Exception err) {
 				return null;
 			}
@@ -515,13 +515,13 @@ namespace Meltator
 					return null;
 				}
 
-				EnvironmentSettings_AuthorizedUser tmp = new EnvironmentSettings_AuthorizedUser(_itemKey, lDomainName, _userName);
+				EnvironmentSettings_AuthorizedUser authorizedUser = new EnvironmentSettings_AuthorizedUser(_itemKey, lDomainName, _userName);
 
-				if (!List.Contains(tmp)) {
-					List.Add(tmp);
+				if (!List.Contains(authorizedUser)) {
+					List.Add(authorizedUser);
 				}
 
-				return tmp;
+				return authorizedUser;
 			} catch (Exception err) {
 				return null;
 			}

@@ -18,13 +18,13 @@ namespace Meltator {
 
         #region Events
 
-        private ProgressNotificationDelegate bw;
+        private ProgressNotificationDelegate progressNotificationHandlers;
         public event ProgressNotificationDelegate OnBuildProcessNotification
         {
-            // Explicit accessors keep the handler list in the private field bw, which the copy
+            // Explicit accessors keep the handler list in the private field progressNotificationHandlers, which the copy
             // routine invokes to report progress.
-            add { bw = (ProgressNotificationDelegate)System.Delegate.Combine(bw, value); }
-            remove { bw = (ProgressNotificationDelegate)System.Delegate.Remove(bw, value); }
+            add { progressNotificationHandlers = (ProgressNotificationDelegate)System.Delegate.Combine(progressNotificationHandlers, value); }
+            remove { progressNotificationHandlers = (ProgressNotificationDelegate)System.Delegate.Remove(progressNotificationHandlers, value); }
         }
 
         #endregion
@@ -620,7 +620,7 @@ namespace Meltator {
                 // The progress delegate is invoked directly with no null check, so a handler must
                 // be attached to OnBuildProcessNotification before packaging. The message reads,
                 // for example, "Copying file 3 of 10 in bin folder...".
-                bw(oMessage);
+                progressNotificationHandlers(oMessage);
 
                 oFile = (ZPFile)_folder.Files.innerList[oKey];
                 // Files marked as remove-if-exists, must-not-pre-exist, must-pre-exist or reserved
