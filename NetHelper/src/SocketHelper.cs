@@ -573,6 +573,13 @@ namespace NetHelper
 
 				ConnectionTerminationRequested = true;
 
+				// release the port, so that no client is accepted any more and StartListener can run again
+				if (ListnerSocket != null) {
+					Socket _listner = ListnerSocket;
+					ListnerSocket = null;
+					_listner.Close();
+				}
+
 			} catch (Exception e) {
 
 				// No need to log this error
@@ -721,7 +728,7 @@ namespace NetHelper
 			try {
 
 
-				if (IsSocketThrowingDisposedError(ListnerSocket)) {
+				if (ListnerSocket == null || IsSocketThrowingDisposedError(ListnerSocket)) {
 					return;
 				}
 
@@ -834,6 +841,11 @@ namespace NetHelper
 					}
 					_dataLeangth = _connectedClient.Receive(_writeBuffer, _writeBuffer.Length,
 						SocketFlags.None);					
+					if (_dataLeangth == 0) {
+						// the client closed the connection
+						Listner_CloseClientSocket(_connectedClient, _socketArrayIndex, "", false);
+						break;
+					}
 					_receivedCommand = GetDataFromBuffer(_writeBuffer);
 					_receivedCommand = _receivedCommand.Substring(0, _dataLeangth);
 
@@ -1160,7 +1172,9 @@ namespace NetHelper
 							if (GetFileDetailsFrom_CommandMsg(_receivedCommand,
 								out _fileLen, out _fileName, out _uploadFileFullPath)) {
 
-								if (Start_File_Transfer_Upload(_connectedClient, _fileLen,
+								// only a file inside the storage folder is sent
+								if (IsFileInsideFolder(TempFilesStoragePath, _uploadFileFullPath)
+									&& Start_File_Transfer_Upload(_connectedClient, _fileLen,
 									_uploadFileFullPath, _fileName)) {
 	
 									_LastItemSend 
@@ -1289,6 +1303,11 @@ namespace NetHelper
 					_readSize = 0;
 					_readSize 
 						= _streamOverClientSocket.Read(_readBuffer, 0, _readBuffer.Length);
+					if (_readSize == 0) {
+						_myFileStream.Close();
+						throw new IOException("Connection closed after " + _bytesRead.ToString() 
+							+ " of " + _fileSize.ToString() + " bytes of " + _fileNameOrId);
+					}
 
 					if (_bytesRead + _readSize > _fileSize) {
 						_readTodo = _fileSize - _bytesRead;
@@ -1378,6 +1397,11 @@ namespace NetHelper
 					
 					_readSize = 0;
 					_readSize = _thisFileStream.Read(_myReadbuffer, 0, _myReadbuffer.Length);
+					if (_readSize == 0) {
+						_thisFileStream.Close();
+						throw new IOException("File " + _uploadFileFullPath + " holds fewer than " 
+							+ _fileSize.ToString() + " bytes");
+					}
 					_streamOverClientSocket.Write(_myReadbuffer, 0, (int)_readSize);
 					_bytesRead += _readSize;
 
@@ -1701,6 +1725,10 @@ namespace NetHelper
 				}
 				_dataLeangth = _connectedClient.Receive(_writeBuffer, _writeBuffer.Length,
 					SocketFlags.None);					
+				if (_dataLeangth == 0) {
+					// the server closed the connection
+					break;
+				}
 				_receivedCommand = GetDataFromBuffer(_writeBuffer);
 				_receivedCommand = _receivedCommand.Substring(0, _dataLeangth);
 
@@ -2566,7 +2594,7 @@ namespace NetHelper
 				string _baseFolder = _folder;
 				if (_baseFolder.EndsWith("\\") == false) _baseFolder += "\\";
 				string _baseFull = Path.GetFullPath(_baseFolder);
-				string _fileFull = Path.GetFullPath(_baseFolder + _fileName);
+				string _fileFull = Path.GetFullPath(Path.IsPathRooted(_fileName) ? _fileName : _baseFolder + _fileName);
 				return _fileFull.Length > _baseFull.Length
 					&& _fileFull.StartsWith(_baseFull, StringComparison.OrdinalIgnoreCase);
 			} catch (Exception) {
