@@ -157,6 +157,10 @@ namespace Meltator.Tests
 			Assert.Equal(
 				new[] { FileDeploymentAction.NoAction, FileDeploymentAction.Action_CopyIfNotExists, FileDeploymentAction.Action_ReplaceIfExist }.Select(a => files[a].ID).OrderBy(i => i),
 				Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(i => i));
+
+			// a file gone between compile and package fails the package
+			File.Delete(files[FileDeploymentAction.NoAction].FullPath);
+			Assert.False(store.PackageSolutionContents());
 		}
 
 		[Fact]

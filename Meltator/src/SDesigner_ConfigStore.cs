@@ -512,19 +512,25 @@ namespace Meltator {
                 //---File(s) present at associated location?
                 foreach (string oWebServerId in this.WebServers.innerList.Keys) {
                     oServer = (Server_Abstract)this.WebServers.innerList[oWebServerId];
-                    CopyServerFilesForPackaging(ref oServer, packageServerDir);
+                    if (!CopyServerFilesForPackaging(ref oServer, packageServerDir)) {
+                        return false;
+                    }
                 }
 
                 //---File(s) present at associated location?
                 foreach (string oAppServerId in this.AppServers.innerList.Keys) {
                     oServer = (Server_Abstract)this.AppServers.innerList[oAppServerId];
-                    CopyServerFilesForPackaging(ref oServer, packageServerDir);
+                    if (!CopyServerFilesForPackaging(ref oServer, packageServerDir)) {
+                        return false;
+                    }
                 }
 
                 //---File(s) present at associated location?
                 foreach (string oSQLServerId in this.DBServers.innerList.Keys) {
                     oServer = (Server_Abstract)this.DBServers.innerList[oSQLServerId];
-                    CopyServerFilesForPackaging(ref oServer, packageServerDir);
+                    if (!CopyServerFilesForPackaging(ref oServer, packageServerDir)) {
+                        return false;
+                    }
                 }
 
                 //---Copy all Script Files (.sql, .vbs, .js) to DB/App Server directory (SQL Server/Windows Script execution tasks)
