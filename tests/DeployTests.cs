@@ -192,6 +192,9 @@ namespace Meltator.Tests
 					File.SetLastWriteTimeUtc(held, new DateTime(2000, 1, 1));
 				}
 				IM_InstallationDashboard dashboard = OpenDashboard(main, p, target, agent, true);
+				int window = Thread.CurrentThread.ManagedThreadId;
+				bool elsewhere = false;
+				Get<TextBox>(dashboard, "txtAgentResponse").TextChanged += delegate { elsewhere |= Thread.CurrentThread.ManagedThreadId != window; };
 
 				Get<ToolStripButton>(dashboard, "toolStrip_StartInstallation").PerformClick();
 				// the run is on the UI thread: each target's availability is known when the click returns
@@ -200,6 +203,7 @@ namespace Meltator.Tests
 					string.Join(", ", Rows(dashboard)) + " / " + Errors(dashboard) + " / " + agent.Trace);
 
 				Assert.Equal("0 Errors", Errors(dashboard));
+				Assert.False(elsewhere, "the agent's progress was written from another thread than the window's");
 				Assert.Equal("sample", File.ReadAllText(Path.Combine(target, "readme.txt")));
 				Assert.Contains("key=\"mode\" value=\"new\"", File.ReadAllText(Path.Combine(target, "app.config")));
 				Assert.Contains("setup ran", agent.Trace);

@@ -696,9 +696,12 @@ namespace Meltator.Tests
 
 				foreach (WebServer web in m.Store.WebServers.innerList.Values) web.FileStructure.Folders.Item("#site").Path = Path.Combine(p.Folder, "site");
 				BindAll(m);
+				// an item that need not be verified before deployment, left unticked, is only a warning
+				m.Store.ReleaseChecklistItems.Add("Notes read", false);
 				found = Validate(m, out start);
 				Assert.True(start);
 				Assert.DoesNotContain(found, e => !e.IsWarning);
+				Assert.Contains(found, e => e.IsWarning && e.Description.Contains("Release checklist task 'Notes read' not marked as verified"));
 			}
 		}
 

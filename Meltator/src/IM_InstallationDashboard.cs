@@ -313,7 +313,7 @@ namespace Meltator
                         }
                         else if (oItem != null && !oItem.VerifyBeforeDeployment && !oItem.TaskCompleted)
                         {
-                            this.CompilationErrors.Add(new CompilationException(COMP_MSG_3.Replace(COMP_MSG_1, oItem.ItemDescription), false));
+                            this.CompilationErrors.Add(new CompilationException(COMP_MSG_3.Replace(COMP_MSG_1, oItem.ItemDescription), true));
                         }
                         oItem = null;
                     }
@@ -495,7 +495,7 @@ namespace Meltator
 
         private void StartInstallation_CheckProgressFromAgent()
         {
-            // The timer is stopped first, so only one poll thread runs at a time. It is started
+            // The timer is stopped first, so only one poll runs at a time. It is started
             // again at the end only while rows remain in progress and no cancel was requested.
             this.Timer.Stop();
             string sServerName = "";
@@ -1464,11 +1464,11 @@ namespace Meltator
         {
             try
             {
-                // The timer is disabled before the poll thread starts, and only the poll restarts
-                // it. Each Elapsed therefore yields at most one poll thread.
+                // The timer is disabled before the poll starts, and only the poll restarts it. Each
+                // Elapsed therefore yields at most one poll, run on the window's thread, as it sets
+                // the window's controls.
                 this.Timer.Enabled = false;
-                Thread t = new Thread(new ThreadStart(StartInstallation_CheckProgressFromAgent));
-                t.Start();
+                this.BeginInvoke(new MethodInvoker(StartInstallation_CheckProgressFromAgent));
             }
             catch (Exception ex) { }
         }
