@@ -364,6 +364,19 @@ namespace Meltator.Tests
 			return file;
 		}
 
+		static ZPCustomActionInstance AddAction(AppServer server, string name, string tool, string format, ZPFile file)
+		{
+			ZPCustomActionInstance action = new ZPCustomActionInstance();
+			action.ActionName = name;
+			action.ApplyActionOn = ZPCustomActionInstance.CustomAction_ApplyActionOn_File;
+			action.CommandLineUtilFullPath = tool;
+			action.CommandLineFormat = format;
+			action.WhenToTrigger = CustomAction_WhenToExecuteOptions.ExectueOn_AfterFilesDeployed;
+			action.LinkedFilesID.Add(file.ID);
+			server.FileStructure.CustomActionInstances.Add(action);
+			return action;
+		}
+
 		static void AddScript(AppServer server, string src, string name, string text)
 		{
 			File.WriteAllText(Path.Combine(src, name), text);
@@ -382,7 +395,9 @@ namespace Meltator.Tests
 			using (Process p = Process.Start(stat)) return p.StandardOutput.ReadToEnd().Substring(0, 4);
 		}
 
-		/// <summary>Copy (18): each instruction with backup, a custom action on the copied file, a PowerShell task, a VBScript task that writes more than a pipe holds; then the two pre-conditions refuse verify.</summary>
+		/// <summary>Copy (18): each instruction with backup (one per target folder), custom actions on copied files (the tool given apart or
+		/// in the format, a wait in milliseconds), a PowerShell task, a VBScript task that writes more than a pipe holds; then the two
+		/// pre-conditions refuse verify.</summary>
 		[Fact]
 		public void Agent_AppliesEachDeploymentInstruction()
 		{
@@ -394,14 +409,14 @@ namespace Meltator.Tests
 				foreach (string name in new[] { "kept.txt", "added.txt" }) AddFile(site, src, name, FileDeploymentAction.Action_CopyIfNotExists);
 				AddFile(site, src, "web.config", FileDeploymentAction.Action_ReplaceIfExist);
 				AddFile(site, src, "old.txt", FileDeploymentAction.Action_RemoveIfExists);
-				ZPCustomActionInstance chmod = new ZPCustomActionInstance();
-				chmod.ActionName = "Make file executable";
-				chmod.ApplyActionOn = ZPCustomActionInstance.CustomAction_ApplyActionOn_File;
-				chmod.CommandLineUtilFullPath = "/bin/chmod";
-				chmod.CommandLineFormat = "a+x \"%targetfilepath%\"";
-				chmod.WhenToTrigger = CustomAction_WhenToExecuteOptions.ExectueOn_AfterFilesDeployed;
-				chmod.LinkedFilesID.Add(AddFile(site, src, "run.sh", FileDeploymentAction.Action_CopyIfNotExists).ID);
-				app.FileStructure.CustomActionInstances.Add(chmod);
+				ZPFolder conf = new ZPFolder("#conf", "conf", "", false);
+				app.FileStructure.Folders.Add(conf);
+				AddFile(conf, src, "web.config", FileDeploymentAction.Action_ReplaceIfExist);
+				AddAction(app, "Make file executable", "/bin/chmod", "a+x \"%targetfilepath%\"", AddFile(site, src, "run.sh", FileDeploymentAction.Action_CopyIfNotExists));
+				ZPFile tool = AddFile(site, src, "tool.sh", FileDeploymentAction.Action_CopyIfNotExists);
+				AddAction(app, "Make tool executable", "/bin/chmod", "\"%utilpath%\" a+x \"%targetfilepath%\"", tool);
+				// waits 500 ms for a job of 90 s, which outlasts the whole step
+				AddAction(app, "Start a long job", "/bin/sleep", "90", tool).PostExecution_WaitTime = 500;
 				AddScript(app, src, "setup.ps1", "Write-Output \"ps ran\"\n");
 				AddScript(app, src, "long.vbs", string.Concat(Enumerable.Repeat("WScript.Echo \"" + new string('x', 100) + "\"\r\n", 1000)) + "WScript.Echo \"vbs ran\"\r\n");
 			});
@@ -410,6 +425,9 @@ namespace Meltator.Tests
 			string target = NewFolder("target");
 			((ZPFolder)server.FileStructure.Folders.innerList["#site"]).Path = target.Replace('/', '\\');
 			foreach (string name in new[] { "kept.txt", "web.config", "old.txt" }) File.WriteAllText(Path.Combine(target, name), "mine");
+			string confTarget = NewFolder("conf");
+			((ZPFolder)server.FileStructure.Folders.innerList["#conf"]).Path = confTarget.Replace('/', '\\');
+			File.WriteAllText(Path.Combine(confTarget, "web.config"), "theirs");
 
 			using (Agent agent = Agent.Start()) {
 				Assert.Equal(Completed, Deploy(agent, store, server, true));
@@ -418,9 +436,11 @@ namespace Meltator.Tests
 				Assert.Equal("new web.config", File.ReadAllText(Path.Combine(target, "web.config")));
 				Assert.False(File.Exists(Path.Combine(target, "old.txt")));
 				string backup = Path.Combine(agent.Build, "Backup", store.SolutionName + " v1.0");
-				Assert.Equal("mine", File.ReadAllText(Path.Combine(backup, "web.config")));
-				Assert.Equal("mine", File.ReadAllText(Path.Combine(backup, "old.txt")));
+				Assert.Equal("mine", File.ReadAllText(Path.Combine(backup, "#site", "web.config")));
+				Assert.Equal("theirs", File.ReadAllText(Path.Combine(backup, "#conf", "web.config")));
+				Assert.Equal("mine", File.ReadAllText(Path.Combine(backup, "#site", "old.txt")));
 				Assert.Equal("-rwx", Mode(Path.Combine(target, "run.sh")));
+				Assert.Equal("-rwx", Mode(Path.Combine(target, "tool.sh")));
 				Assert.Contains("ps ran", agent.Trace);
 				Assert.Contains("vbs ran", agent.Trace);
 

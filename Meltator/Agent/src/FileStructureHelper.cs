@@ -1004,6 +1004,9 @@ namespace Meltator
 							{
 								// copy file to local backup vault
 								backupFullPath = BackupFolderFullPath.EndsWith(@"\")?BackupFolderFullPath:BackupFolderFullPath + @"\";
+								// one backup folder per target folder, as for $GAC$, so same-named files keep their own backup
+								backupFullPath = backupFullPath + _file.FolderID + @"\";
+								Directory.CreateDirectory(backupFullPath);
 								backupFullPath = backupFullPath + _file.Name;
 								File.Copy(_targetPath, backupFullPath, true);
 								File.Delete(_targetPath);
@@ -1051,6 +1054,8 @@ namespace Meltator
 
 							// copy file to local backup vault
 							backupFullPath = BackupFolderFullPath.EndsWith(@"\")?BackupFolderFullPath:BackupFolderFullPath + @"\";
+							backupFullPath = backupFullPath + _file.FolderID + @"\";
+							Directory.CreateDirectory(backupFullPath);
 							backupFullPath = backupFullPath + _file.Name;
 							File.Copy(_targetPath, backupFullPath, true);
 							

@@ -375,8 +375,7 @@ namespace Meltator
             }
             set
             {
-                // ExecuteActions multiplies this value by 1000 before passing it to WaitForExit,
-                // so it is used as seconds there despite the name.
+                // Negative waits are ignored. Zero means the default wait in ExecuteActions.
                 if (value >= 0)
                 {
                     this._PostExecution_WaitTime = value;
@@ -546,20 +545,23 @@ namespace Meltator
                                         _proc.StartInfo.ErrorDialog = false;
 
                                         // This is a plain substring test, without the markers.
-                                        // With utilpath present, the whole resolved format becomes
-                                        // FileName and no Arguments are set. Otherwise the
+                                        // With utilpath present, the resolved format is the whole
+                                        // command line: the utility path is the FileName and what
+                                        // follows it in the format is the arguments. Otherwise the
                                         // utility path is the FileName and the format is the
                                         // arguments.
                                         if (_action.CommandLineFormat.Contains(ZPCustomActionInstance.CustomActionVariables_UtilPath))
                                         {
                                             _commandText = ExecuteActions_ResolveEnvVariablesAndBuildCommand(_action, _targetFile, _runtimeDetails, false);
+                                            _fileName = ExecuteActions_ResolveEnvVariablesAndBuildCommand(_action, _targetFile, _runtimeDetails, true);
 
                                             if (_showTrace)
                                             {
                                                 ZHelperRoutines.LogTrace("Command Format: " + _commandText);
                                             }
 
-                                            _proc.StartInfo.FileName = _commandText;
+                                            _proc.StartInfo.FileName = _fileName;
+                                            _proc.StartInfo.Arguments = _commandText.Substring(_commandText.IndexOf(_fileName) + _fileName.Length).TrimStart('"');
                                         }
                                         else
                                         {
@@ -581,10 +583,9 @@ namespace Meltator
 
                                         if (_action.PostExecution_WaitTime > 0)
                                         {
-                                            // The wait is in seconds here; for example, 5 becomes
-                                            // 5000 ms. The process is not killed when the wait
-                                            // times out.
-                                            _proc.WaitForExit(Convert.ToInt32(_action.PostExecution_WaitTime * 1000));
+                                            // The wait is in milliseconds, as the grid describes it.
+                                            // The process is not killed when the wait times out.
+                                            _proc.WaitForExit(Convert.ToInt32(_action.PostExecution_WaitTime));
                                         }
                                         else
                                         {
